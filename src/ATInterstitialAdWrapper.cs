@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+
+using AnyThinkAds.iOS;
+
+/// <summary>
+/// Interstitial wrapper; one client map is shared by all instances.
+/// </summary>
+public class ATInterstitialAdWrapper : ATAdWrapper
+{
+
+	/// <summary>
+	/// Static map keyed by string; not initialized here, so it starts as null.
+	/// </summary>
+	private static Dictionary<string,ATInterstitialAdClient> clients;
+
+		
+		// C# cannot reflect the class or object from the c string, so here we should transfer the class name as a string parameter
+		private static string CMessaageReceiverClass = "ATInterstitialAdWrapper";
+
+}

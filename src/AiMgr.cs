@@ -1,0 +1,113 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+//角色管理
+public partial class AiMgr : UnitySingleton<AiMgr>
+{
+    GameObject Prefab;
+    GameObject PlanePrefab;
+    GameObject VipPrefab;
+    GameObject TeacherPrefab;
+    GameObject BossPrefab;
+    GameObject IceBossPrefab;
+    public GameObject IcePrefab;
+
+    Dictionary<int, FloorAi> FloorDic;
+    Dictionary<int, float> AnimatorTimeDic;
+
+    public void AddPlaneAnimator(int Floor, Animator ani) {
+        GetFloor(Floor).AddPlaneParing(ani);
+    }
+    //疯狂的学生
+    public GameObject CrazyStudent(int floor)
+    {
+        return GetFloor(floor).CrazyStudent();
+    }
+    //检查是否在疯狂
+    public GameObject CheckrazyStudent(int floor)
+    {
+        return GetFloor(floor).CheckCrazyStudent();
+    }
+    //疯狂的老师
+    public GameObject CrazyTeacher(int floor)
+    {
+        return GetFloor(floor).CrazyTeacher();
+    }
+
+    public GameObject BuildFire(int floor)
+    {
+        return GetFloor(floor).BuildFire();
+    }
+    //获取疯狂学生的位置
+    public Vector3 GetCrazyPost(int Floor)
+    {
+        return GetFloor(Floor).GetCrazyPost();
+    }
+    //删除楼层
+    public void DeleteFloor(int Floor) {
+        // Removing a floor that is not in FloorDic does nothing.
+        FloorDic.Remove(Floor);
+    }
+    //添加前台delivery
+    public void AddReception(int Floor, Vector3 post) {
+        GetFloor(Floor).SetReception(post);
+    }
+    public void AddLearnInflationary(int Floor, Inflationary Item) {
+        GetFloor(Floor).AddLearn(Item);
+    }
+
+    public void SetStudentSpeed(int Floor) {
+        GetFloor(Floor).SetStudentSpeed();
+    }
+
+    #region vip动画
+    /// <summary>
+    /// Never ends: one CreatePlane, then 1 + 60 = 61 end-of-frame waits, so about one plane every
+    /// 61 frames until the coroutine is stopped.
+    /// </summary>
+    IEnumerator CreatPlane(int Floor)
+    {
+        int num;
+        do
+        {
+            GetFloor(Floor).CreatePlane();
+            yield return new WaitForEndOfFrame();
+            num = 60;
+            while (num -- > 0)
+            {
+                yield return new WaitForEndOfFrame();
+            }
+
+        } while (true);
+    }
+    #endregion
+
+    #region 创建vip
+    /// <summary>
+    /// Each call starts another endless coroutine, so calling it twice for the same floor doubles
+    /// that floor's VIP spawn rate.
+    /// </summary>
+    public void CreateVipAi(int Floor) {
+        StartCoroutine(CreatVip(Floor));
+    }
+    //创建vip
+    IEnumerator CreatVip(int Floor)
+    {
+        List<DStudent> StudentList = DataMgr.Instance.GetCurrStudentList(Floor);
+        int num;
+        do
+        {
+            GetFloor(Floor).CreateVip();
+            yield return new WaitForEndOfFrame();
+            num = 60;
+            while (num-- > 0)
+            {
+                yield return new WaitForEndOfFrame();
+            }
+
+        } while (true);
+    }   
+    #endregion
+
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+
+/// <summary>
+/// Rating popup where star buttons pick a score before the gold reward is shown.
+/// </summary>
+public class EvaluationUI_UICtrl : UI_ctrl {
+	private Text Txt_EventName;
+	private Text Txt_GetValue;
+	private Button[] btns;
+	private Image[] stars;
+	private Button Btn_GetReward;
+	private GameObject Emp_AddGold;
+	private Text Txt_Gold;
+	private Button Img_Close;
+	/// <summary>
+	/// Leaves rating mode, waits one frame, then shows the gold panel.
+	/// </summary>
+	IEnumerator ChangeUI(){
+		isEvaluation = false;
+		yield return null;
+		Emp_AddGold.SetActive (true);
+
+	}
+
+	private void OnClose(){
+		UnitySingleton<UI_manager>.Instance.RemoveUIView (this);
+	}
+	bool isEvaluation;
+	/// <summary>
+	/// Gold granted after rating.
+	/// </summary>
+	double GetGold;
+
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections;
+using DG.Tweening;
+/// <summary>
+/// Floating gold text placed over a world point through the UI camera.
+/// </summary>
+public class Item_AddGold_UICtrl : UI_ctrl {
+
+	private Text Txt_GoldBase;
+	private Text Txt_Gold;
+	private RectTransform Root;
+	private Camera UICamera;
+	public override void Awake(){
+		base.Awake ();
+		InitComponent ();
+	}
+	Animation animation;
+
+	/// <summary>
+	/// Closes the text after its display time.
+	/// </summary>
+	IEnumerator Del(){
+		yield return 3.0f;
+		Close ();
+	}
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections;
+using DG.Tweening;
+/// <summary>
+/// Reward icon that flies to the gold display and then closes.
+/// </summary>
+public class Item_BoxReward_UICtrl : UI_ctrl {
+
+	private Image Img_RewardIco;
+	private Text Txt_AddNum;
+	private Text Txt_AddType;
+
+	public override void Awake(){
+		base.Awake ();
+		InitComponent ();
+	}
+	Animation animation;
+	bool isGo;
+	Transform target;
+	/// <summary>
+	/// Moves the icon for 0.6 seconds; the gold display refreshes only after it arrives.
+	/// </summary>
+	IEnumerator Go(){
+		yield return 1.0f;
+		Tween tween = Img_RewardIco.transform.DOMove (UnitySingleton<UI_manager>.Instance.currGoldView.IcoTransform.position, 0.6f);
+		tween.OnComplete (() => {
+			Close ();
+			UnitySingleton<EventMgr> .Instance.Emit(Event_UIEvent.UIEvent_UpdateGoldView);
+		});
+	}
+}

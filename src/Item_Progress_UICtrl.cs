@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Progress bar over a world point that fills for ProgressTime seconds.
+/// </summary>
+public class Item_Progress_UICtrl : UI_ctrl {
+
+	float ProgressTime;
+	float CurrTime;
+	bool BeginTime;
+	Image Img_Progress;
+	Text Txt_Value;
+	RectTransform Root;
+	Camera UICamera;
+	/// <summary>
+	/// Skips positioning on the first frame.
+	/// </summary>
+	bool isFirst;
+	public override void Awake(){
+		base.Awake ();
+		InitComponent ();
+	}
+}

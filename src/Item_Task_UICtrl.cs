@@ -1,0 +1,52 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+public partial class Item_Task_UICtrl : UI_ctrl
+{
+    Text Txt_TaskValue, Txt_TaskValueBase;
+    Animator animator;
+    Button Btn_Click;
+    bool IsOpen;
+    Image Img_TaskIco;
+    public Transform TargetTrans;
+    /// <summary>
+    /// Defaults to true, so a task item targets the cube unless a caller clears it.
+    /// </summary>
+    public bool isToCube = true;
+
+    string taskKey;
+
+    string TaskValue;
+
+    int TaskMaxValue;
+    int TaskCurrValue;
+    quest CurrData;
+    MapCreator mapCreator;
+    float currTime;
+
+    GameObject Img_Light;
+
+    bool isClick = true;
+    Transform mapTips;
+    MainUI_UICtrl mainUI;
+
+    string Symbols;
+
+    /// <summary>
+    /// Stores the new current value and redraws at once; the max value is not touched, so callers
+    /// only report progress.
+    /// </summary>
+    public void UpdateData(int value)
+    {
+        TaskCurrValue = value;
+        SetShowValue();
+    }
+
+    IEnumerator Del()
+    {
+        yield return 0;
+    }
+}

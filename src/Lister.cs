@@ -1,0 +1,14 @@
+using System;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// Each pointer interface pairs with one of the four public delegates that subscribers set.
+/// </summary>
+public class Lister : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IDragHandler, IPointerExitHandler
+{
+    public Action<PointerEventData> dragAction;
+    public Action<PointerEventData> downAction;
+    public Action<PointerEventData> upAction;
+    public Action<PointerEventData> exitAction;
+}

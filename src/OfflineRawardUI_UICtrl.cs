@@ -1,0 +1,47 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public partial class OfflineRawardUI_UICtrl : UI_ctrl
+{
+    Text Txt_GetValue, Txt_TenGetValue, Txt_EventName, Txt_Gold;
+    Button Btn_TenGetReward, Btn_GetReward;
+    Text Txt_TenGold;
+
+    double addGold;
+
+    /// <summary>
+    /// Plays the gold sound and shows the coin effect at the player's world position, mapped onto
+    /// the UI, for 2.5 seconds.
+    /// </summary>
+    void ShowOverEff()
+    {
+        UnitySingleton<SoundMgr>.Instance.play_one_shot("Sounds/GoldDown.mp3");
+        UnitySingleton<EffectMgr>.Instance.ShowEffToUI("effects_3", Role.Instance.transform.position,2.5f);
+    }
+
+    /// <summary>
+    /// Emits on destroy so the panel queue moves on however the panel was closed.
+    /// </summary>
+    private void OnDestroy()
+    {
+        UnitySingleton<EventMgr>.Instance.Emit("UIEvent_SpecialLeaveQueue", null);
+    }
+
+    void OnClickGetRewardBtn()
+    {
+        GetReward();
+    }
+
+    /// <summary>
+    /// Cancel still grants the plain reward at multiplier 1; Receive grants 10 times.
+    /// </summary>
+    void OnClickCancelBtn()
+    {
+        GetGold(1);
+    }
+
+    void OnClcikReceiveBtn()
+    {
+        GetGold(10);
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class QuestData
+{
+    public string value;
+    public string questKey;
+    /// <summary>
+    /// eventKey holds a gameEvent object, not a string key.
+    /// </summary>
+    public gameEvent eventKey;
+}

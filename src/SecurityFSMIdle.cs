@@ -1,0 +1,31 @@
+using PRIBEVAN;
+
+//空闲状态
+
+public class SecurityFSMIdle : SecurityFSMBase
+{
+    #region 操作
+
+    /// <summary>
+    /// Each override only calls base; behaviour comes from SecurityFSMBase.
+    /// </summary>
+    public override void OnUpdate()
+    {
+        base.OnUpdate();
+    }
+
+    public override void OnLeave()
+    {
+        base.OnLeave();
+    }
+
+    public override void OnDestroy()
+    {
+        base.OnDestroy();
+    }
+
+
+    #endregion
+
+
+}

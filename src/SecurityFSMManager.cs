@@ -1,0 +1,44 @@
+using PRIBEVAN;
+using UnityEngine;
+
+/// <summary>这个类是所有保安状态机的管理器</summary>
+public class SecurityFSMManager
+{
+    /// <summary>当前角色拥有的角色状态管理者</summary>
+    public SecurityCtrl CurrRoleCtrl { get; private set; }
+
+    /// <summary>当前的状态机</summary>
+    private FSM<SecurityFSMManager> m_CurrFSM;
+    public FSM<SecurityFSMManager> CurrFSM { get { return m_CurrFSM; } }
+
+    /// <summary>获取当前角色的状态</summary>
+    public SecurityFSMState CurrRoleState { get { return (SecurityFSMState)(int)CurrFSM.CurrStateID; } }
+    public FSMState<SecurityFSMManager> CurrState { get { return CurrFSM.GetState(CurrFSM.CurrStateID); } }
+
+    public void ChangeState(SecurityFSMState state)
+    {
+        // The enum is cast to sbyte, so state values must fit in -128..127 to read back correctly
+        // through CurrRoleState.
+        CurrFSM.ChangeState((sbyte)state);
+    }
+    public void ChangeStateBySpecial(SecurityFSMState state)
+    {
+        CurrFSM.ChangeStateBySpecial((sbyte)state);
+    }
+
+    public void SetData<TData>(string key, TData value)
+    {
+        CurrFSM.SetData<TData>(key, value);
+    }
+
+    public TData GetData<TData>(string key)
+    {
+        return CurrFSM.GetData<TData>(key);
+    }
+
+    public void OnUpdate()
+    {
+        // Every member here needs m_CurrFSM set; otherwise it throws NullReferenceException.
+        m_CurrFSM.OnUpdate();
+    }
+}

@@ -1,0 +1,78 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public partial class VideoUI_UICtrl : UI_ctrl
+{
+
+    private Animator animator;
+    private RoleCamera roleCamera;
+    public override void Awake()
+    {
+        base.Awake();
+        InitComponent();
+    }
+
+
+    public IEnumerator StartClassroomAnim()
+    {
+        yield return null;
+    }
+
+    /// <summary>
+    /// 拉学生Anim
+    /// </summary>
+    /// <returns></returns>
+    IEnumerator StartGetStudentVideo()
+    {
+        yield return null;
+    }
+
+    /// <summary>
+    /// 获取学生结束
+    /// </summary>
+    /// <returns></returns>
+    IEnumerator GetStudentOver()
+    {
+        // The 4.3 second wait matches the length of the student pull clip before the scene goes
+        // on.
+        yield return new WaitForSeconds((float)4.3);
+    }
+
+    /// <summary>
+    /// 无人机视频
+    /// </summary>
+    /// <returns></returns>
+    IEnumerator StartDroneVideo()
+    {
+        yield return new WaitForSeconds(1.6f);
+
+    }
+
+    /// <summary>
+    /// 无人机视频结束
+    /// </summary>
+    /// <returns></returns>
+    IEnumerator DroneVideOver()
+    {
+        yield return new WaitForSeconds(0.4f);
+    }
+
+    void GetBtnClick()
+    {
+        // The get button runs the timed end coroutine, while the drone and clear buttons call
+        // VideoOver straight away.
+        StartCoroutine(GetStudentOver());
+    }
+
+    void DroneBtnClick()
+    {
+        VideoOver();
+    }
+
+    void ClearBtnClick()
+    {
+        VideoOver();
+    }
+}
