@@ -14,4 +14,19 @@ public class ADInitLister : ATSDKInitListener
 		this.aDLister = aDLister;
 		this.action = action;
 	}
+
+	/// <summary>
+	/// Once the SDK is ready, rewarded videos report to aDLister and the waiting action runs.
+	/// </summary>
+	public void initSuccess()
+	{
+		Debug.Log("Developer initSuccess------");
+		ATRewardedVideo.Instance.setListener(aDLister);
+		if (action != null) action();
+	}
+
+	public void initFail(string message)
+	{
+		Debug.Log("Developer initFail------:" + message);
+	}
 }

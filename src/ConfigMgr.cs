@@ -67,6 +67,79 @@ public class ConfigMgr : UnitySingleton<ConfigMgr>
         return RoleId;
     }
 
+    /// <summary>
+    /// Loads the config tables and starts a new game.
+    /// </summary>
+    public override void Awake()
+    {
+        base.Awake();
+        _FDdrones = GameConfigDataBase.LoadData<FDdrones>();
+        _FDstudent = GameConfigDataBase.LoadData<FDstudent>();
+        _itemPay = GameConfigDataBase.LoadData<itemPay>();
+        _itemPro = GameConfigDataBase.LoadData<itemPro>();
+        _projectPay = GameConfigDataBase.LoadData<projectPay>();
+        _projectPro = GameConfigDataBase.LoadData<projectPro>();
+        _teacher = GameConfigDataBase.LoadData<teacher>();
+        _quest = GameConfigDataBase.LoadData<quest>();
+        _language = GameConfigDataBase.LoadData<language>();
+        _gameEvent = GameConfigDataBase.LoadData<gameEvent>();
+        _floor = GameConfigDataBase.LoadData<floor>();
+        _babayy = GameConfigDataBase.LoadData<babayy>();
+        _recruitTeacher = GameConfigDataBase.LoadData<recruitTeacher>();
+        _playerLevel = GameConfigDataBase.LoadData<playerLevel>();
+        _goodsShop = GameConfigDataBase.LoadData<goodsShop>();
+        skinLst = _goodsShop.FindAll(g => g.goodsType == 1);
+        FragmentsLst = _goodsShop.FindAll(g => g.goodsType == 2);
+        foreach (projectPro pro in _projectPro)
+        {
+            ResearchDataDic[pro.id] = pro;
+        }
+        foreach (language lan in _language)
+        {
+            languageDic[lan.id] = lan.zn;
+        }
+        _gdata = NewGame();
+        isNew = true;
+        mIsDataInited = true;
+    }
+
+    /// <summary>
+    /// A new game's data: one map with its lists and dictionaries made.
+    /// </summary>
+    GData NewGame()
+    {
+        DMap map = new DMap();
+        map.CurrFloor = 1;
+        map.WaitSpecialEvent = new List<string>();
+        map.CurrNoPickPower = new List<PowerData>();
+        map.StudentList = new List<DStudent>();
+        map.roomList = new Dictionary<int, DClassRoom>();
+        map.buildingNameList = new List<string>();
+        map.questlst = new List<DQuest>();
+        map.questOverlst = new List<DQuest>();
+        map.StopQuestLst = new List<DQuest>();
+        map.WaitQuestLst = new List<string>();
+        map.CurrResearchDic = new Dictionary<int, DProjectPay>();
+        GData data = new GData();
+        data.CurrPlayerLevel = 1;
+        data.buffDatas = new List<BuffData>();
+        data.CommonResearchDic = new Dictionary<int, DProjectPay>();
+        data.CurrSkinDic = new Dictionary<int, DSkinData>();
+        data.CurrAdSkinDic = new Dictionary<int, int>();
+        data.CurrFragmentsSkinDic = new Dictionary<int, int>();
+        data.isOverDic = new Dictionary<string, bool>();
+        data.map = new DMap[] { map };
+        return data;
+    }
+
+    /// <summary>
+    /// Keeps a map builder's buildings and teachers up to date.
+    /// </summary>
+    public void AddMapCreator(MapCreator map)
+    {
+        StartCoroutine(UpdateBuildLvCon(map));
+    }
+
     public projectPro GetProjectProData(string key)
     {
         // The indexer throws KeyNotFoundException for a key with no research row; there is no

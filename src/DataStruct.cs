@@ -122,6 +122,21 @@ public class DMap
     public Dictionary<int, DClassRoom> getRoomList() {
         return roomList;
     }
+
+    /// <summary>
+    /// The DItem of that name in the map's rooms, or null.
+    /// </summary>
+    public DItem getBuild(string name) {
+        foreach (DClassRoom room in roomList.Values)
+        {
+            DItem item;
+            if (room.buildItemList != null && room.buildItemList.TryGetValue(name, out item))
+            {
+                return item;
+            }
+        }
+        return null;
+    }
 }
 
 [Serializable]
@@ -134,12 +149,12 @@ public class DClassRoom
     public double teacherAddGold;
     public Dictionary<string, DItem> buildItemList;
     public Dictionary<string, DBuild> buildingItemList;//楼上的学校
-    private Dictionary<string, double> ExtraGoldDic;
+    private Dictionary<string, double> ExtraGoldDic = new Dictionary<string, double>();
     private double ExtraGold;
 
     public void SetOrAddExtraGold(string name,double gold) {
         // Indexer assignment overwrites any earlier amount under the same name rather than adding
-        // to it; ExtraGoldDic must be non-null first.
+        // to it.
         ExtraGoldDic[name]=gold;
     }
     public Dictionary<string, DItem> getBuildList()
@@ -175,4 +190,39 @@ public class DSkinData
     public string SkinPrefab;
     public string SkinMaterial;
     public DSkinData() { }
+}
+
+[Serializable]
+public class DStudent
+{
+    public string id;
+    public int floor;//所在楼层
+}
+
+[Serializable]
+public class DItem
+{
+    public string id;
+    public int Level;
+}
+
+[Serializable]
+public class DBuild
+{
+    public string id;
+    public int Level;
+}
+
+[Serializable]
+public class DQuest
+{
+    public string id;
+    public int CurrValue;
+}
+
+[Serializable]
+public class ItemKey
+{
+    public int itemGoldType;
+    public int itemLevel;
 }

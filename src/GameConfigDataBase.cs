@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using LitJson;
 
 public class GameConfigDataBase
 {
@@ -11,5 +12,40 @@ public class GameConfigDataBase
     protected virtual string getFilePath()
     {
         return "";
+    }
+
+    /// <summary>
+    /// Reads the table GameConfigData/getFilePath() (a JSON list of rows) and keeps its rows by id.
+    /// </summary>
+    public static List<T> LoadData<T>() where T : GameConfigDataBase, new()
+    {
+        string path = ((GameConfigDataBase)new T()).getFilePath();
+        TextAsset asset = Resources.Load<TextAsset>("GameConfigData/" + path);
+        if (asset == null)
+        {
+            return new List<T>();
+        }
+        List<T> rows = JsonMapper.ToObject<List<T>>(asset.text);
+        Dictionary<string, GameConfigDataBase> table = new Dictionary<string, GameConfigDataBase>();
+        foreach (T row in rows)
+        {
+            table[typeof(T).GetField("id").GetValue(row).ToString()] = row;
+        }
+        dataDic[path] = table;
+        return rows;
+    }
+
+    /// <summary>
+    /// A loaded row of the table by its id, or null.
+    /// </summary>
+    public static T GetData<T>(string path, string id) where T : GameConfigDataBase
+    {
+        Dictionary<string, GameConfigDataBase> table;
+        GameConfigDataBase row = null;
+        if (dataDic.TryGetValue(path, out table))
+        {
+            table.TryGetValue(id, out row);
+        }
+        return row as T;
     }
 }

@@ -11,4 +11,24 @@ public class Lister : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IDr
     public Action<PointerEventData> downAction;
     public Action<PointerEventData> upAction;
     public Action<PointerEventData> exitAction;
+
+    public void OnPointerDown(PointerEventData eventData)
+    {
+        if (downAction != null) downAction(eventData);
+    }
+
+    public void OnPointerUp(PointerEventData eventData)
+    {
+        if (upAction != null) upAction(eventData);
+    }
+
+    public void OnDrag(PointerEventData eventData)
+    {
+        if (dragAction != null) dragAction(eventData);
+    }
+
+    public void OnPointerExit(PointerEventData eventData)
+    {
+        if (exitAction != null) exitAction(eventData);
+    }
 }

@@ -35,9 +35,145 @@ public partial class UI_manager : UnitySingleton<UI_manager>{
         return freeBox[floor];
     }
 
+    Vector3[][] freeBox;
+
+    /// <summary>
+    /// The view that shows the player's gold; its IcoTransform is where gold flies to.
+    /// </summary>
+    public MainUI_UICtrl currGoldView;
+
+    /// <summary>
+    /// Takes the game's data and builds one array of corner points per floor from FreeViewBox's
+    /// children.
+    /// </summary>
     void Start () {
-		
+        gData = UnitySingleton<ConfigMgr>.Instance._gdata;
+        m_UIDic = m_UIDic ?? new Dictionary<int, UI_ctrl>();
+        m_UIPool = m_UIPool ?? new Dictionary<string, Queue<UI_ctrl>>();
+        if (FreeViewBox == null)
+        {
+            return;
+        }
+        freeBox = new Vector3[FreeViewBox.childCount][];
+        for (int i = 0; i < FreeViewBox.childCount; i++)
+        {
+            Transform floorBox = FreeViewBox.GetChild(i);
+            freeBox[i] = new Vector3[floorBox.childCount];
+            for (int j = 0; j < floorBox.childCount; j++)
+            {
+                freeBox[i][j] = floorBox.GetChild(j).position;
+            }
+        }
 	}
+
+    /// <summary>
+    /// Opens the view from the pool, or from the prefab UI/name, under the canvas.
+    /// </summary>
+    public UI_ctrl ShowUIView(string name)
+    {
+        m_UIDic = m_UIDic ?? new Dictionary<int, UI_ctrl>();
+        m_UIPool = m_UIPool ?? new Dictionary<string, Queue<UI_ctrl>>();
+        UI_ctrl ctrl = null;
+        Queue<UI_ctrl> pool;
+        while (ctrl == null && m_UIPool.TryGetValue(name, out pool) && pool.Count > 0)
+        {
+            ctrl = pool.Dequeue();
+        }
+        if (ctrl == null)
+        {
+            GameObject prefab = Resources.Load<GameObject>("UI/" + name);
+            GameObject view = Instantiate(prefab, canvas != null ? canvas.transform : null);
+            view.name = name;
+            ctrl = view.GetComponent<UI_ctrl>();
+        }
+        ctrl.transform.SetAsLastSibling();
+        ctrl.gameObject.SetActive(true);
+        m_UIDic[InsID++] = ctrl;
+        return ctrl;
+    }
+
+    public T ShowUIView<T>(string name) where T : UI_ctrl
+    {
+        return (T)ShowUIView(name);
+    }
+
+    /// <summary>
+    /// Drops the view from the open views and destroys it.
+    /// </summary>
+    public void RemoveUIView(UI_ctrl ctrl)
+    {
+        DropView(ctrl);
+        Destroy(ctrl.gameObject);
+    }
+
+    /// <summary>
+    /// Keeps a closed view for the next ShowUIView of its name.
+    /// </summary>
+    public void BackPool(UI_ctrl ctrl)
+    {
+        DropView(ctrl);
+        if (!m_UIPool.ContainsKey(ctrl.name))
+        {
+            m_UIPool.Add(ctrl.name, new Queue<UI_ctrl>());
+        }
+        if (!m_UIPool[ctrl.name].Contains(ctrl))
+        {
+            m_UIPool[ctrl.name].Enqueue(ctrl);
+        }
+    }
+
+    void DropView(UI_ctrl ctrl)
+    {
+        m_UIDic = m_UIDic ?? new Dictionary<int, UI_ctrl>();
+        m_UIPool = m_UIPool ?? new Dictionary<string, Queue<UI_ctrl>>();
+        foreach (KeyValuePair<int, UI_ctrl> pair in new List<KeyValuePair<int, UI_ctrl>>(m_UIDic))
+        {
+            if (pair.Value == ctrl || pair.Value == null)
+            {
+                m_UIDic.Remove(pair.Key);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The views open now, oldest first.
+    /// </summary>
+    public List<UI_ctrl> GetOpenViews()
+    {
+        DropView(null);
+        return new List<UI_ctrl>(m_UIDic.Values);
+    }
+
+    /// <summary>
+    /// Shows the shared UI effect.
+    /// </summary>
+    public void ShowNorEff()
+    {
+        ShowUIView(UIPrefab.UIEff_Star);
+    }
+
+    /// <summary>
+    /// Counts the add-gold time down once a second, telling the views each second and at the end.
+    /// </summary>
+    void CheckAddGoldTime()
+    {
+        if (gData == null || gData.CurrAddGoldTime <= 0)
+        {
+            return;
+        }
+        AddGoldSec += Time.deltaTime;
+        if (AddGoldSec < 1)
+        {
+            return;
+        }
+        AddGoldSec -= 1;
+        gData.CurrAddGoldTime--;
+        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_AddGoldUpdate, gData.CurrAddGoldTime);
+        if (gData.CurrAddGoldTime <= 0)
+        {
+            UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_AddGoldOver);
+        }
+    }
 
     public bool IsCanGetShopGold { get; set; }
 

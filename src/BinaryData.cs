@@ -1,0 +1,7 @@
+/// <summary>
+/// The data files' extension.
+/// </summary>
+public class BinaryData
+{
+    public const string fileEx = ".bytes";
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Item_BuffList_UICtrl : UI_ctrl
+{
+}

@@ -1,0 +1,6 @@
+public enum PRIBEVANLanguage
+{
+    Chinese,
+    English,
+    ChineseTraditional,
+}

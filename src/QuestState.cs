@@ -1,0 +1,7 @@
+public enum QuestState
+{
+    None,
+    Start,
+    Doing,
+    Over,
+}
