@@ -10,5 +10,13 @@ public partial class ATUnityCBridge
         return ATUnityCBridge.SendMessageToC(className, selector, arguments, false);
     }
 
+    /// <summary>
+    /// Sends the message to the native side and returns its answer.
+    /// </summary>
+    public static bool SendMessageToC(string className, string selector, object[] arguments, bool carryCallback)
+    {
+        return AnyThinkAds.iOS.ATNativeBridge.Receive(className, selector, arguments, carryCallback);
+    }
+
 
 }

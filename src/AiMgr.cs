@@ -16,8 +16,27 @@ public partial class AiMgr : UnitySingleton<AiMgr>
     Dictionary<int, FloorAi> FloorDic;
     Dictionary<int, float> AnimatorTimeDic;
 
+    public override void Awake()
+    {
+        base.Awake();
+        FloorDic = new Dictionary<int, FloorAi>();
+    }
+    //获取楼层,第一次使用时创建
+    public FloorAi GetFloor(int Floor)
+    {
+        if (!FloorDic.ContainsKey(Floor))
+        {
+            GameObject obj = new GameObject("Floor" + Floor);
+            obj.transform.SetParent(transform);
+            FloorDic.Add(Floor, obj.AddComponent<FloorAi>());
+        }
+        return FloorDic[Floor];
+    }
+
+    //飞机停放动画,楼层从此开始有飞机
     public void AddPlaneAnimator(int Floor, Animator ani) {
         GetFloor(Floor).AddPlaneParing(ani);
+        StartCoroutine(CreatPlane(Floor));
     }
     //疯狂的学生
     public GameObject CrazyStudent(int floor)

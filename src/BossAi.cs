@@ -27,7 +27,28 @@ public partial class BossAi : MonoBehaviour
     private bool CanMove = false;
     private int retrun_start_num = 0;
     /// <summary>
-    /// Called when an attack finishes; it passes false to DeleteHp.
+    /// The boss's data (hp among it) is the game's boss.
+    /// </summary>
+    void Start()
+    {
+        data = UnitySingleton<ConfigMgr>.Instance._gdata.boss;
+    }
+
+    /// <summary>
+    /// Takes one hp off the boss, or all of it when isAll; at none left the boss is beaten and
+    /// GameEvent_HideBoss is emitted.
+    /// </summary>
+    public void DeleteHp(bool isAll)
+    {
+        data.Hp = isAll ? 0 : data.Hp - 1;
+        if (data.Hp <= 0)
+        {
+            UnitySingleton<EventMgr>.Instance.Emit(GameEventConst.GameEvent_HideBoss, null);
+        }
+    }
+
+    /// <summary>
+    /// Called when an attack finishes; it passes false to DeleteHp, taking one hp.
     /// </summary>
     public void underAttackEnd()
     {

@@ -28,6 +28,15 @@ public class BuffUI_UICtrl : UI_ctrl {
 	private int count;
 	private string buffName;
 
+	public override void Awake(){
+		base.Awake ();
+		InitComponent ();
+	}
+	void Start(){
+		Btn_Close.onClick.AddListener (OnClickClose);
+		Img_Black.onClick.AddListener (OnClickBlack);
+	}
+
 	/// <summary>
 	/// Tells the special popup queue this popup has left, so the next one can open.
 	/// </summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Networking;
 using Umeng;
+using LitJson;
 /// <summary>
 /// Static helpers for Umeng events and server logs; ToponAdId is shared across the whole process.
 /// </summary>
@@ -25,6 +26,19 @@ public class BuryingPoiMgr
     {
         Analytics.Event (enName);
         Action_log(name);
+    }
+
+    /// <summary>
+    /// Posts the action log, as JSON, to ServerURL + ACTION_LOG.
+    /// </summary>
+    public static void Action_log(string name)
+    {
+        ACTION_LOGClass log = new ACTION_LOGClass();
+        log.msg = name;
+        log.version = Application.version;
+        log.is_new = UnitySingleton<ConfigMgr>.Instance.isNew ? 1 : 0;
+        UnityWebRequest request = UnityWebRequest.Post(ServerURL + ACTION_LOG, JsonMapper.ToJson(log));
+        request.SendWebRequest();
     }
 
     /// <summary>

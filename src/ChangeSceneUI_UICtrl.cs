@@ -46,6 +46,15 @@ public class ChangeSceneUI_UICtrl : UI_ctrl {
 	float PosInterval;
 	floor CurrFloorData;
 	Lister lister;
+	Vector2 DownPos;
+	public override void Awake(){
+		base.Awake ();
+		InitComponent ();
+	}
+	void Start(){
+		lister.downAction = Btn_Down;
+		lister.upAction = (pos) => Btn_Up ();
+	}
 	/// <summary>
 	/// Cleared while the list is moving so touches do not start another move.
 	/// </summary>

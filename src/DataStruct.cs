@@ -71,6 +71,7 @@ public class DBoss
     public float PostY;
     public float PostZ;
     public int floor;
+    public int Hp;//血量
     public DBoss() { }
 }
 

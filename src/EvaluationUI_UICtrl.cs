@@ -15,6 +15,34 @@ public class EvaluationUI_UICtrl : UI_ctrl {
 	private Text Txt_Gold;
 	private Button Img_Close;
 	/// <summary>
+	/// Holds the star buttons.
+	/// </summary>
+	private Transform Emp_Star;
+	public override void Awake(){
+		base.Awake ();
+		InitComponent ();
+	}
+	/// <summary>
+	/// Any star starts ChangeUI; the gold panel waits hidden until then.
+	/// </summary>
+	void Start(){
+		Emp_AddGold.SetActive (false);
+		btns = Emp_Star.GetComponentsInChildren<Button> ();
+		foreach (Button btn in btns) {
+			btn.onClick.AddListener (() => StartCoroutine (ChangeUI ()));
+		}
+		Btn_GetReward.onClick.AddListener (OnClickGetReward);
+		Img_Close.onClick.AddListener (OnClose);
+	}
+	/// <summary>
+	/// Grants the gold, tells the gold view and closes.
+	/// </summary>
+	private void OnClickGetReward(){
+		UnitySingleton<ConfigMgr>.Instance._gdata.Money += GetGold;
+		UnitySingleton<EventMgr>.Instance.Emit (UIEventConst.UIEvent_UpdateGoldView);
+		OnClose ();
+	}
+	/// <summary>
 	/// Leaves rating mode, waits one frame, then shows the gold panel.
 	/// </summary>
 	IEnumerator ChangeUI(){

@@ -32,6 +32,20 @@ public partial class FatherUI_UICtrl : UI_ctrl {
 	private bool isCanClose;
 	private float overTime;
 	string BBid;
+	public override void Awake(){
+		base.Awake ();
+		InitComponent ();
+	}
+	void Start(){
+		Btn_Close.onClick.AddListener (OnClickClose);
+		UnitySingleton<EventMgr>.Instance.AddListener (UIEventConst.UIEvent_HideTeachingRocker, OnHideTeachingRocker);
+	}
+	void OnDestroy(){
+		UnitySingleton<EventMgr>.Instance.RemoveListener (UIEventConst.UIEvent_HideTeachingRocker, OnHideTeachingRocker);
+	}
+	void OnClickClose(){
+		UnitySingleton<UI_manager>.Instance.RemoveUIView (this);
+	}
 	/// <summary>
 	/// Closes only when the text has finished showing.
 	/// </summary>

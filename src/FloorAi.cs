@@ -30,8 +30,92 @@ public partial class FloorAi : MonoBehaviour
     public bool have_boss = false;
     private float time = 0;
     private float item_time = 0;
+    private Vector3 reception;//前台位置
+    public List<GameObject> TargetList;//需要处理的角色和建筑
+    private List<Inflationary> LearnList;//学习的物件
     void Awake()
     {
+        StudentList = new List<StudentAi>();
+        VipStudentList = new List<VipAi>();
+        VipStudentList_1 = new List<VipAi_1>();
+        StudentActList = new List<StudentAi>();
+        VipStudentActList = new List<VipAi>();
+        VipStudentActList_1 = new List<VipAi_1>();
+        TeacherActList = new List<TeacherAi>();
+        BuildList = new List<MapCreator>();
+        TargetList = new List<GameObject>();
+        LearnList = new List<Inflationary>();
+        PlanPoint = new GameObject("PlanPoint").transform;
+        PlanPoint.SetParent(transform);
+        VipStartPoint = new GameObject("VipStartPoint").transform;
+        VipStartPoint.SetParent(transform);
+    }
+    //疯狂的学生:活动中的学生选一个,标记为目标
+    public GameObject CrazyStudent()
+    {
+        StudentAi ai = StudentActList.Find(s => !s.IsTarget);
+        if (ai == null)
+            return null;
+        ai.IsTarget = true;
+        TargetList.Add(ai.gameObject);
+        return ai.gameObject;
+    }
+    //检查是否在疯狂:返回正在疯狂的学生
+    public GameObject CheckCrazyStudent()
+    {
+        StudentAi ai = StudentActList.Find(s => s.IsTarget);
+        return ai == null ? null : ai.gameObject;
+    }
+    //疯狂的老师
+    public GameObject CrazyTeacher()
+    {
+        TeacherAi ai = TeacherActList.Find(t => !t.IsTarget);
+        if (ai == null)
+            return null;
+        ai.IsTarget = true;
+        TargetList.Add(ai.gameObject);
+        return ai.gameObject;
+    }
+    //建筑着火
+    public GameObject BuildFire()
+    {
+        MapCreator build = BuildList.Find(b => !b.IsFire);
+        if (build == null)
+            return null;
+        build.IsFire = true;
+        TargetList.Add(build.gameObject);
+        return build.gameObject;
+    }
+    /// <summary>
+    /// The crazy student's position; with no crazy student it throws NullReferenceException.
+    /// </summary>
+    public Vector3 GetCrazyPost()
+    {
+        return StudentActList.Find(s => s.IsTarget).GetPost();
+    }
+    public void AddLearn(Inflationary Item)
+    {
+        LearnList.Add(Item);
+    }
+    //飞机停放的位置没有飞机时,创建飞机
+    public void CreatePlane()
+    {
+        if (is_have_plane)
+            return;
+        Plane = new GameObject("Plane");
+        Plane.transform.position = PlanPoint.position;
+        planeAnimator = Plane.AddComponent<Animator>();
+        is_have_plane = true;
+    }
+    //在VIP生成位置创建VIP,男女轮流
+    public void CreateVip()
+    {
+        GameObject vip = new GameObject("Vip");
+        vip.transform.position = VipStartPoint.position;
+        if (VipStudentList.Count <= VipStudentList_1.Count)
+            VipStudentList.Add(vip.AddComponent<VipAi>());
+        else
+            VipStudentList_1.Add(vip.AddComponent<VipAi_1>());
     }
     /// <summary>
     /// Only the latest animator is kept; a second call replaces the first.

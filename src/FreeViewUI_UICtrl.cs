@@ -17,4 +17,9 @@ public class FreeViewUI_UICtrl : UI_ctrl {
 	bool isTeacher;
 	RoleCamera roleCamera;
 	Camera UICamera;
+	public override void Awake(){
+		base.Awake ();
+		InitComponent ();
+		Btn_LeaveClass.onClick.AddListener (CloseUI);
+	}
 }

@@ -13,6 +13,13 @@ public class InvestmentUI_UICtrl : UI_ctrl {
 	private Button Btn_TenGetReward;
 	private Button Btn_GetReward;
 	private Button Btn_Close;
+	public override void Awake(){
+		base.Awake ();
+		InitComponent ();
+	}
+	void Start(){
+		Btn_Close.onClick.AddListener (OnClose);
+	}
 	/// <summary>
 	/// Removes this popup through the UI manager, which destroys it.
 	/// </summary>

@@ -17,6 +17,12 @@ public class Item_AddGetGold_UICtrl : UI_ctrl {
 		InitComponent ();
 	}
 	Animation animation;
+	/// <summary>
+	/// Each show, from the prefab or the pool, starts its time.
+	/// </summary>
+	void OnEnable(){
+		StartCoroutine (BackPool ());
+	}
 
 	IEnumerator BackPool(){
 

@@ -16,6 +16,12 @@ public class Item_AddGold_UICtrl : UI_ctrl {
 		InitComponent ();
 	}
 	Animation animation;
+	/// <summary>
+	/// Each show, from the prefab or the pool, starts its time.
+	/// </summary>
+	void OnEnable(){
+		StartCoroutine (Del ());
+	}
 
 	/// <summary>
 	/// Closes the text after its display time.

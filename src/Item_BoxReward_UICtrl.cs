@@ -19,6 +19,12 @@ public class Item_BoxReward_UICtrl : UI_ctrl {
 	bool isGo;
 	Transform target;
 	/// <summary>
+	/// Each show, from the prefab or the pool, sends the reward on its way.
+	/// </summary>
+	void OnEnable(){
+		StartCoroutine (Go ());
+	}
+	/// <summary>
 	/// Moves the icon for 0.6 seconds; the gold display refreshes only after it arrives.
 	/// </summary>
 	IEnumerator Go(){
@@ -26,7 +32,7 @@ public class Item_BoxReward_UICtrl : UI_ctrl {
 		Tween tween = Img_RewardIco.transform.DOMove (UnitySingleton<UI_manager>.Instance.currGoldView.IcoTransform.position, 0.6f);
 		tween.OnComplete (() => {
 			Close ();
-			UnitySingleton<EventMgr> .Instance.Emit(Event_UIEvent.UIEvent_UpdateGoldView);
+			UnitySingleton<EventMgr> .Instance.Emit(UIEventConst.UIEvent_UpdateGoldView);
 		});
 	}
 }

@@ -24,6 +24,15 @@ public partial class Item_BuffBtn_UICtrl : UI_ctrl {
 	void Start(){
 		Init ();
 	}
+	/// <summary>
+	/// Gathers the boosts under BuffName and shows their count on the claim badge.
+	/// </summary>
+	void Init(){
+		buffDatas = UnitySingleton<ConfigMgr>.Instance._gdata.buffDatas.FindAll (data => data.BuffName == BuffName);
+		Txt_BuffBtn.text = BuffName;
+		Img_GetBase.SetActive (buffDatas.Count > 0);
+		Txt_CanGet.text = buffDatas.Count.ToString ();
+	}
 
 
 	float CurrTime;

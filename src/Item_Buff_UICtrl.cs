@@ -19,4 +19,23 @@ public class Item_Buff_UICtrl : MonoBehaviour {
 	int BuffTime;
 	float CurrTime;
 	bool isGo;
+	/// <summary>
+	/// Gives the row its boost.
+	/// </summary>
+	public void SetData(BuffData data){
+		buffData = data;
+		BuffTime = (int)data.TotalTime;
+		isGo = true;
+	}
+	/// <summary>
+	/// Shows the time the boost has left, and the part of it on the bar.
+	/// </summary>
+	void Update(){
+		if (!isGo) {
+			return;
+		}
+		int time = Mathf.CeilToInt (buffData.SurplusTime);
+		Txt_Time.text = string.Format ("{0:D2}:{1:D2}", time / 60, time % 60);
+		Img_Progress.fillAmount = buffData.SurplusTime / BuffTime;
+	}
 }

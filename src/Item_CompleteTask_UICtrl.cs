@@ -23,6 +23,12 @@ public class Item_CompleteTask_UICtrl : UI_ctrl {
 	private float CurrValue;
 	private float TargetNum;
 	/// <summary>
+	/// Each show, from the prefab or the pool, starts its time.
+	/// </summary>
+	void OnEnable(){
+		StartCoroutine (Del ());
+	}
+	/// <summary>
 	/// Closes 2.2 seconds after the roll.
 	/// </summary>
 	IEnumerator Del(){

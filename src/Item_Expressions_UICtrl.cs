@@ -17,6 +17,24 @@ public partial class Item_Expressions_UICtrl : UI_ctrl {
 	}
 	bool isGo;
 	float CurrTime;
+	/// <summary>
+	/// Finds the views and the UI camera the bubble is placed through.
+	/// </summary>
+	void Init(){
+		InitComponent ();
+		UICamera = UnitySingleton<UI_manager>.Instance.UICamera;
+	}
+	/// <summary>
+	/// Gives the bubble the role it follows.
+	/// </summary>
+	public void SetTarget(Transform target){
+		CurrPos = target;
+	}
+	void Update(){
+		if (CurrPos != null) {
+			transform.position = UICamera.WorldToScreenPoint (CurrPos.position);
+		}
+	}
 	void Back(){
 		Close ();
 	}

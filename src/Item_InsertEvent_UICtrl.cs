@@ -23,6 +23,12 @@ public class Item_InsertEvent_UICtrl : UI_ctrl {
 	/// Gold offered by the event.
 	/// </summary>
 	private double GetFatherGold;
+	/// <summary>
+	/// Each show, from the prefab or the pool, starts its time.
+	/// </summary>
+	void OnEnable(){
+		StartCoroutine (Del ());
+	}
 	void PlayAudio(){
 		UnitySingleton<SoundMgr>.Instance.play_one_shot ("Sounds/UIOnClick.mp3");
 	}

@@ -21,4 +21,26 @@ public class Item_Progress_UICtrl : UI_ctrl {
 		base.Awake ();
 		InitComponent ();
 	}
+	/// <summary>
+	/// Starts filling the bar for the given seconds.
+	/// </summary>
+	public void SetProgress(float time){
+		ProgressTime = time;
+		CurrTime = 0;
+		BeginTime = true;
+	}
+	/// <summary>
+	/// Fills the bar; once full it closes back to the pool.
+	/// </summary>
+	void Update(){
+		if (!BeginTime) {
+			return;
+		}
+		CurrTime += Time.deltaTime;
+		Img_Progress.fillAmount = CurrTime / ProgressTime;
+		if (CurrTime >= ProgressTime) {
+			BeginTime = false;
+			Close ();
+		}
+	}
 }

@@ -40,6 +40,21 @@ public partial class Item_SelectItem_UICtrl : UI_ctrl
     private int CurrProgress;
     private int MaxProgress;
 
+    public override void Awake()
+    {
+        base.Awake();
+        InitComponent();
+        Btn_SelectItem.onClick.AddListener(OnClickButton);
+        UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_ChangeSelect, OnClickSelect);
+        UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_UpdateSelectItem, UpdateUIEvent);
+    }
+
+    void OnDestroy()
+    {
+        UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_ChangeSelect, OnClickSelect);
+        UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_UpdateSelectItem, UpdateUIEvent);
+    }
+
     IEnumerator SetStarPos()
     {
         yield return 0;
@@ -61,6 +76,37 @@ public partial class Item_SelectItem_UICtrl : UI_ctrl
     void OnClickSelect(string event_name, object udata)
     {
         OnClickButton();
+    }
+
+    /// <summary>
+    /// Runs the item's event with its data, with the click sound when the item asks for it.
+    /// </summary>
+    void OnClickButton()
+    {
+        if (CurrData.isAudio)
+        {
+            PlayAudio("UIOnClick");
+        }
+        UnitySingleton<EventMgr>.Instance.Emit(CurrData.EventKey, CurrData);
+    }
+
+    /// <summary>
+    /// Shows the star progress and the stars gained.
+    /// </summary>
+    void UpdataProgress()
+    {
+        Img_StarProgress.fillAmount = (float)CurrProgress / MaxProgress;
+        Txt_Star.text = starCount.ToString();
+    }
+
+    /// <summary>
+    /// Checks the cost against the gold the player has now and shows it.
+    /// </summary>
+    void UpdateUIEvent(string event_name, object udata)
+    {
+        CurrGold = UnitySingleton<ConfigMgr>.Instance._gdata.Money;
+        canDo = CurrGold >= CostGold;
+        Txt_SelectGold.text = CostGold.ToString();
     }
 
     void PlayAudio(string name)

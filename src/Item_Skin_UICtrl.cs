@@ -23,9 +23,46 @@ public partial class Item_Skin_UICtrl : UI_ctrl
     Text Txt_Value;
     float tempTime;
 
+    public override void Awake()
+    {
+        base.Awake();
+        InitComponent();
+    }
+
     /// <summary>
-    /// Refreshes this entry's buy and dress state without the false-flagged behaviour of UpdateUI,
-    /// for when another skin changes.
+    /// The shop hands the entry its skin row.
+    /// </summary>
+    public void SetData(goodsShop data, SkinShopUI_UICtrl parent)
+    {
+        CurrSkinData = data;
+        Parent = parent;
+        CurrGData = UnitySingleton<ConfigMgr>.Instance._gdata;
+        Txt_Name.text = data.goodsName;
+        Txt_CostGold.text = data.payGold;
+        UpdateUI(false);
+    }
+
+    /// <summary>
+    /// Shows the buy button and lock until the skin is bought, then the dress button, or
+    /// "dressing" when it is the skin worn; showEff also plays the shared effect.
+    /// </summary>
+    public void UpdateUI(bool showEff)
+    {
+        bool bought = CurrGData.CurrSkinDic.ContainsKey(CurrSkinData.goodsID);
+        bool dressing = CurrGData.CurrSkin == CurrSkinData.goodsID;
+        Img_Lock.SetActive(!bought);
+        Btn_BuyCloth.gameObject.SetActive(!bought);
+        Btn_Dress.gameObject.SetActive(bought && !dressing);
+        Txt_Dressing.gameObject.SetActive(dressing);
+        if (showEff)
+        {
+            ShowEff();
+        }
+    }
+
+    /// <summary>
+    /// Refreshes this entry's buy and dress state without UpdateUI's effect (false), for when
+    /// another skin changes.
     /// </summary>
     public void OnUpdataChangeSkinState()
     {

@@ -35,6 +35,12 @@ public partial class Item_Task_UICtrl : UI_ctrl
 
     string Symbols;
 
+    public override void Awake()
+    {
+        base.Awake();
+        InitComponent();
+    }
+
     /// <summary>
     /// Stores the new current value and redraws at once; the max value is not touched, so callers
     /// only report progress.
@@ -43,6 +49,15 @@ public partial class Item_Task_UICtrl : UI_ctrl
     {
         TaskCurrValue = value;
         SetShowValue();
+    }
+
+    /// <summary>
+    /// Shows the progress as "current/max".
+    /// </summary>
+    void SetShowValue()
+    {
+        TaskValue = TaskCurrValue + "/" + TaskMaxValue;
+        Txt_TaskValue.text = TaskValue;
     }
 
     IEnumerator Del()

@@ -21,8 +21,20 @@ public class Item_Tips_UICtrl : UI_ctrl
         InitComponent();
     }
 
+    /// <summary>
+    /// Each show, from the prefab or the pool, starts the tip's time.
+    /// </summary>
+    void OnEnable()
+    {
+        StartCoroutine(BackPool());
+    }
+
+    /// <summary>
+    /// Hands the tip back to the pool after two seconds.
+    /// </summary>
     IEnumerator BackPool()
     {
-        yield return 0;
+        yield return new WaitForSeconds(2f);
+        Close();
     }
 }

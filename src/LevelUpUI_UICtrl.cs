@@ -4,7 +4,43 @@ using UnityEngine.UI;
 public partial class LevelUpUI_UICtrl : UI_ctrl
 {
     Text Txt_Gold, Txt_EventName, Txt_TenGetValue,Txt_GetValue,Txt_TenGold;
+    Button Btn_Cancel, Btn_Close, Btn_GetGold, Btn_Receive;
     double value;
+
+    public override void Awake()
+    {
+        base.Awake();
+        InitComponent();
+    }
+
+    void Start()
+    {
+        Btn_Cancel.onClick.AddListener(OnClickCancelBtn);
+        Btn_Close.onClick.AddListener(OnClickCloseBtn);
+        Btn_GetGold.onClick.AddListener(OnClickGetGoldBtn);
+        Btn_Receive.onClick.AddListener(OnClcikReceiveBtn);
+    }
+
+    /// <summary>
+    /// Grants the level-up gold and closes; ten times goes through a rewarded video.
+    /// </summary>
+    void GetGold(bool ten)
+    {
+        System.Action get = () =>
+        {
+            UnitySingleton<ConfigMgr>.Instance._gdata.Money += ten ? value * 10 : value;
+            UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_UpdateGoldView);
+            UnitySingleton<UI_manager>.Instance.RemoveUIView(this);
+        };
+        if (ten)
+        {
+            UnitySingleton<AdMgr>.Instance.ShowRewardVideo(get);
+        }
+        else
+        {
+            get();
+        }
+    }
 
     /// <summary>
     /// Signals that this special panel has left the queue whenever it is destroyed, by any close

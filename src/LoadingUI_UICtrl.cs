@@ -19,12 +19,37 @@ public class LoadingUI_UICtrl : UnitySingleton<LoadingUI_UICtrl>
 
     public Button Btn_Anim;
 
+    void Start()
+    {
+        Btn_Begin.onClick.AddListener(Go);
+    }
+
     /// <summary>
     /// Only sets a flag; the loading flow reacts to StartGo later rather than starting here.
     /// </summary>
     public void Go()
     {
         StartGo = true;
+    }
+
+    /// <summary>
+    /// While StartGo holds the bar fills over a second; then loading is over and the main UI opens.
+    /// </summary>
+    void Update()
+    {
+        if (!StartGo)
+        {
+            return;
+        }
+        value = Mathf.Min(value + Time.deltaTime, 1);
+        Slider_Progress.value = value;
+        Txt_Progress.text = Mathf.RoundToInt(value * 100) + "%";
+        if (value >= 1)
+        {
+            SetOver(true);
+            UnitySingleton<UI_manager>.Instance.ShowUIView(UIPrefab.MainUI);
+            gameObject.SetActive(false);
+        }
     }
 
     public Sprite[] sprites;

@@ -8,6 +8,10 @@ using DG.Tweening;
 public partial class MainUI_UICtrl : UI_ctrl
 {
     UI_manager uI_Manager;
+    /// <summary>
+    /// The gold icon, where collected gold flies to while this view is UI_manager's gold view.
+    /// </summary>
+    public Transform IcoTransform;
     Image Img_progress, Img_AlphaIco;
     Image Img_CancelBG,Img_ConfirmBG, Img_CancelIco, Img_ConfirmIco;
     Image Img_RockerBase, Img_Rocker;
@@ -137,6 +141,52 @@ public partial class MainUI_UICtrl : UI_ctrl
     float DoubleTouchCurrDis;
     float DoubleTouchLastDis;
 
+    public override void Awake()
+    {
+        base.Awake();
+        InitComponent();
+    }
+
+    /// <summary>
+    /// Becomes the gold view, sorts the event table into special (eventType 1) and floor
+    /// (eventType 2) events, and wires the attack, cancel and setting Listers and the events.
+    /// </summary>
+    void Start()
+    {
+        uI_Manager = UnitySingleton<UI_manager>.Instance;
+        uI_Manager.currGoldView = this;
+        TaskDic = new Dictionary<string, Item_Task_UICtrl>();
+        SpecialEvent = UnitySingleton<ConfigMgr>.Instance._gameEvent.FindAll(e => e.eventType == 1);
+        FloorEvent = UnitySingleton<ConfigMgr>.Instance._gameEvent.FindAll(e => e.eventType == 2);
+
+        attackLister = Btn_Attack.gameObject.AddComponent<Lister>();
+        attackLister.downAction = OnClickAttack;
+        attackLister.upAction = OnCancelAttack;
+        Btn_Cancel.gameObject.AddComponent<Lister>().downAction = OnClickCancelBtn;
+        Btn_Setting.gameObject.AddComponent<Lister>().downAction = OnClickSetting;
+
+        UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_CloseAddGoldSpecialEvent, CloseAddGold);
+        UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_SpecialIntoQueue, SpecialIntoQueue);
+        UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_ShowAttack, ShowAttackEvent);
+        UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_HideAttack, HideAttackEvent);
+        UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_AttackOver, AttackOverEvent);
+        UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_ShowShopRed, ShowShopRed);
+        UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_GetPower, OnGetPower);
+        UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_CloseInsert, CloseInsert);
+    }
+
+    void OnDestroy()
+    {
+        UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_CloseAddGoldSpecialEvent, CloseAddGold);
+        UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_SpecialIntoQueue, SpecialIntoQueue);
+        UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_ShowAttack, ShowAttackEvent);
+        UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_HideAttack, HideAttackEvent);
+        UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_AttackOver, AttackOverEvent);
+        UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_ShowShopRed, ShowShopRed);
+        UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_GetPower, OnGetPower);
+        UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_CloseInsert, CloseInsert);
+    }
+
     /// <summary>
     /// Cancel and Setting both stop auto-click and zero its counter and timer, so a later restart
     /// counts from scratch.
@@ -197,10 +247,77 @@ public partial class MainUI_UICtrl : UI_ctrl
         OnAttackOver();
     }
 
+    #region BOSS攻击
+    /// <summary>
+    /// Shows the attack button with an empty bar; holding it fills the bar by attack_addProgress
+    /// each fixed step up to attack_TargetProgress.
+    /// </summary>
+    void ShowAttack()
+    {
+        isAttackState = true;
+        attack_TargetProgress = 1;
+        attack_addProgress = 0.02f;
+        Btn_Attack.gameObject.SetActive(true);
+        OnAttackOver();
+    }
+
+    void HideAttack()
+    {
+        isAttackState = false;
+        isAttack = false;
+        Btn_Attack.gameObject.SetActive(false);
+    }
+
+    /// <summary>
+    /// Empties the bar after a hit, so the next hit needs a full bar again.
+    /// </summary>
+    void OnAttackOver()
+    {
+        attack_CurrProgress = 0;
+        Img_AttackProgress.fillAmount = 0;
+    }
+
+    /// <summary>
+    /// While the button is held the bar grows; a full bar hits the boss (GameEvent_AttackBoss).
+    /// </summary>
+    void Attacking()
+    {
+        if (!isAttackState || !isAttack)
+        {
+            return;
+        }
+        attack_CurrProgress += attack_addProgress;
+        Img_AttackProgress.fillAmount = attack_CurrProgress / attack_TargetProgress;
+        if (attack_CurrProgress >= attack_TargetProgress)
+        {
+            attack_Times++;
+            UnitySingleton<EventMgr>.Instance.Emit(GameEventConst.GameEvent_AttackBoss, true);
+            OnAttackOver();
+        }
+    }
+    #endregion
+
     #region 特色事件
     public void TestShowEvent()
     {
         TouchSpeciaEvent();
+    }
+
+    void TouchSpeciaEvent()
+    {
+        ShowEvent(SpecialEvent);
+    }
+
+    /// <summary>
+    /// Opens SpecialEventUI with the first event of the list, which then goes to the back, so
+    /// the events take turns.
+    /// </summary>
+    void ShowEvent(List<gameEvent> events)
+    {
+        gameEvent data = events[0];
+        events.RemoveAt(0);
+        events.Add(data);
+        uI_Manager.ShowUIView<SpecialEventUI_UICtrl>(UIPrefab.SpecialEventUI).SetData(data);
     }
     #endregion
 
@@ -208,6 +325,11 @@ public partial class MainUI_UICtrl : UI_ctrl
     public void TestShowFloorEvent()
     {
         TouchFloorEvent();
+    }
+
+    void TouchFloorEvent()
+    {
+        ShowEvent(FloorEvent);
     }
     #endregion
 

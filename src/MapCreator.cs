@@ -54,7 +54,7 @@ public partial class MapCreator : MonoBehaviour
 
     /// <summary>
     /// Only state 0 calls createBuild; state is public, so a value of 1 set in the Inspector skips
-    /// it.
+    /// it. The builder then registers with ConfigMgr, which calls UpdateBuildLv each frame.
     /// </summary>
     void Start()
     {
@@ -62,10 +62,39 @@ public partial class MapCreator : MonoBehaviour
         {
             createBuild();
         }
+        UnitySingleton<ConfigMgr>.Instance.AddMapCreator(this);
     }
 
     /// <summary>
-    /// Returns null until CurrItemPro is assigned.
+    /// Builds the item whose itemPro id is this object's name: its row, floor, type, max level,
+    /// its model from path under this object and its hidden classroom animation.
+    /// </summary>
+    void createBuild()
+    {
+        CurrItemPro = UnitySingleton<ConfigMgr>.Instance._itemPro.Find(p => p.id == base.gameObject.name);
+        floor = CurrItemPro.floorID;
+        itemType = CurrItemPro.itemType;
+        MaxLevel = CurrItemPro.maxLevel;
+        child = Instantiate(Resources.Load<GameObject>(path + CurrItemPro.id), transform);
+        ClassroomAnim = new GameObject("ClassroomAnim");
+        ClassroomAnim.transform.SetParent(transform);
+        ClassroomAnim.SetActive(false);
+    }
+
+    /// <summary>
+    /// Keeps Level at the saved level of this item in the current map, once it is built.
+    /// </summary>
+    public void UpdateBuildLv()
+    {
+        DItem item = UnitySingleton<ConfigMgr>.Instance._gdata.getCurMap().getBuild(base.gameObject.name);
+        if (item != null)
+        {
+            Level = item.Level;
+        }
+    }
+
+    /// <summary>
+    /// Returns null until createBuild assigns CurrItemPro.
     /// </summary>
     public itemPro GetItemPro()
     {
@@ -73,7 +102,7 @@ public partial class MapCreator : MonoBehaviour
     }
 
     /// <summary>
-    /// Returns 0 until Level is changed.
+    /// Returns 0 until UpdateBuildLv reads a saved level.
     /// </summary>
     public int GetLevel()
     {
@@ -98,7 +127,8 @@ public partial class MapCreator : MonoBehaviour
 
 
     /// <summary>
-    /// ClassroomAnim must be assigned first, or SetActive throws NullReferenceException.
+    /// Shows the classroom animation that createBuild made; before createBuild it throws
+    /// NullReferenceException.
     /// </summary>
     void ShowClassroomAnim()
     {

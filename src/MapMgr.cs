@@ -6,6 +6,9 @@ public partial class MapMgr : UnitySingleton<MapMgr>
 {
     Dictionary<string, GameObject> mapList = new Dictionary<string, GameObject>();
     Dictionary<string,ClassRoom> classRoomList = new Dictionary<string,ClassRoom>();
+    //每层的出生位置和角度，由场景设置
+    public List<Vector3> PostList;
+    public List<Vector3> ArgList;
 
     IEnumerator LoadMapAssests()
     {

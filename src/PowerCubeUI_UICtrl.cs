@@ -7,6 +7,18 @@ public class PowerCubeUI_UICtrl : UI_ctrl
     Button Btn_Close, Btn_GetReward, Img_Black;
     Text Txt_Gold, Txt_GetValue, Txt_EventName;
 
+    public override void Awake()
+    {
+        base.Awake();
+        InitComponent();
+    }
+
+    void Start()
+    {
+        Btn_Close.onClick.AddListener(OnClcikCloseBtn);
+        Btn_GetReward.onClick.AddListener(OnReceiveUI);
+    }
+
     /// <summary>
     /// The map creator must be set before the reward is shown, as the panel reads its values from
     /// it.

@@ -25,6 +25,26 @@ public class QuestMgr : UnitySingleton<QuestMgr>{
     SecurityCtrl securityCtrl;
 
     Dictionary<string, int> QuestItemDic;
+
+    /// <summary>
+    /// Makes QuestItemDic and one special and one floor event target per floor of the floor table.
+    /// </summary>
+    public override void Awake()
+    {
+        base.Awake();
+        QuestItemDic = new Dictionary<string, int>();
+        int floorCount = UnitySingleton<ConfigMgr>.Instance._floor.Count;
+        SpecialEventTarget = new GameObject[floorCount];
+        FloorEventTarget = new GameObject[floorCount];
+        for (int i = 0; i < floorCount; i++)
+        {
+            SpecialEventTarget[i] = new GameObject("SpecialEventTarget" + i);
+            SpecialEventTarget[i].transform.SetParent(transform);
+            FloorEventTarget[i] = new GameObject("FloorEventTarget" + i);
+            FloorEventTarget[i].transform.SetParent(transform);
+        }
+    }
+
     public void SetQuestItemIndex(string key, int index)
     {
         // Adds the key or overwrites its index; a repeated key keeps only the last value.

@@ -34,6 +34,15 @@ public partial class ResearchUI_UICtrl : UI_ctrl
 
     protected int CurrToggleIndex = 0;
 
+    Button Btn_Close;
+
+    public override void Awake()
+    {
+        base.Awake();
+        InitComponent();
+        Btn_Close.onClick.AddListener(OnClickClose);
+    }
+
     void PlayAudio()
     {
         UnitySingleton<SoundMgr>.Instance.play_one_shot("Sounds/UIShow.mp3");
@@ -46,6 +55,23 @@ public partial class ResearchUI_UICtrl : UI_ctrl
     {
         currMap = mapCreator;
         SetUIData();
+    }
+
+    /// <summary>
+    /// Lists the research rows of the current floor (MapCreator keeps its floor private) under
+    /// Content.
+    /// </summary>
+    void SetUIData()
+    {
+        int floor = UnitySingleton<ConfigMgr>.Instance._gdata.getCurMap().CurrFloor;
+        CurrFloorData = UnitySingleton<ConfigMgr>.Instance._projectPro.FindAll(p => p.floorID == floor);
+        for (int i = 0; i < CurrFloorData.Count; i++)
+        {
+            Item_Research_UICtrl item = UnitySingleton<UI_manager>.Instance.ShowUIView<Item_Research_UICtrl>(UIPrefab.Item_Research);
+            item.transform.SetParent(Content.transform);
+            item.SetData(CurrFloorData[i], i, currMap);
+            _itemList.Add(item);
+        }
     }
 
     /// <summary>

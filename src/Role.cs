@@ -64,7 +64,7 @@ public partial class Role : UnitySingletonWithoutAutoCreateInstance<Role>
     }
 
     /// <summary>
-    /// Only calls HideRole.
+    /// Hides the role while the teacher mode runs.
     /// </summary>
     public void startTeacher()
 	{
@@ -77,5 +77,13 @@ public partial class Role : UnitySingletonWithoutAutoCreateInstance<Role>
 	public void ShowRole()
 	{
 		base.gameObject.SetActive( true );
+	}
+
+	/// <summary>
+	/// Deactivates the GameObject until ShowRole.
+	/// </summary>
+	public void HideRole()
+	{
+		base.gameObject.SetActive( false );
 	}
 }

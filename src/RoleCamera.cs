@@ -47,6 +47,15 @@ public class RoleCamera : UnitySingleton<RoleCamera>
 	private float stayTime;
 	///<summary>镜头总静止时间</summary>
 	private float stayTimeTotal;
+
+	/// <summary>
+	/// Takes the camera and keeps its field of view as the base view.
+	/// </summary>
+	void Start(){
+		camer = GetComponent<Camera>();
+		baseValue = camer.fieldOfView;
+	}
+
 	/// <summary>
 	/// Returns the stored base view value, not the camera's current field of view.
 	/// </summary>

@@ -6,6 +6,18 @@ using UnityEngine.EventSystems;
 /// </summary>
 public class RoleCtrl : MonoBehaviour
 {
+    void Awake()
+    {
+        OnInit();
+    }
+    void Start()
+    {
+        OnOpen();
+    }
+    void OnDestroy()
+    {
+        OnBeforeDestroy();
+    }
 
     public virtual void OnInit()
     {

@@ -60,10 +60,25 @@ public class SecurityCtrl:RoleCtrl
     public override void OnOpen()
     {
         base.OnOpen();
+        if (meshAgent == null)
+            meshAgent = GetComponent<NavMeshAgent>();
+        roleAI = new SecurityAI();
+        roleAI.CurrRoleCtrl = this;
+        securityFSMManager = new SecurityFSMManager(this);
+        UnitySingleton<EventMgr>.Instance.AddListener(GameEventConst.GameEvent_AttackBoss, AttackBoss);
+        UnitySingleton<EventMgr>.Instance.AddListener(GameEventConst.GameEvent_HideBoss, SubBoss);
     }
+
+    void Update()
+    {
+        securityFSMManager.OnUpdate();
+    }
+
     protected override void OnBeforeDestroy()
     {
         base.OnBeforeDestroy();
         
+        UnitySingleton<EventMgr>.Instance.RemoveListener(GameEventConst.GameEvent_AttackBoss, AttackBoss);
+        UnitySingleton<EventMgr>.Instance.RemoveListener(GameEventConst.GameEvent_HideBoss, SubBoss);
     }
 }

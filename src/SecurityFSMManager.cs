@@ -15,6 +15,14 @@ public class SecurityFSMManager
     public SecurityFSMState CurrRoleState { get { return (SecurityFSMState)(int)CurrFSM.CurrStateID; } }
     public FSMState<SecurityFSMManager> CurrState { get { return CurrFSM.GetState(CurrFSM.CurrStateID); } }
 
+    public SecurityFSMManager(SecurityCtrl roleCtrl)
+    {
+        CurrRoleCtrl = roleCtrl;
+        m_CurrFSM = new FSM<SecurityFSMManager>(this,
+            new sbyte[] { (sbyte)SecurityFSMState.Idle, (sbyte)SecurityFSMState.Patrol, (sbyte)SecurityFSMState.Run, (sbyte)SecurityFSMState.Attack },
+            new FSMState<SecurityFSMManager>[] { new SecurityFSMIdle(), new SecurityFSMPatrol(), new SecurityFSMRun(), new SecurityFSMAttack() });
+    }
+
     public void ChangeState(SecurityFSMState state)
     {
         // The enum is cast to sbyte, so state values must fit in -128..127 to read back correctly
@@ -38,7 +46,6 @@ public class SecurityFSMManager
 
     public void OnUpdate()
     {
-        // Every member here needs m_CurrFSM set; otherwise it throws NullReferenceException.
         m_CurrFSM.OnUpdate();
     }
 }

@@ -32,6 +32,10 @@ public class SelectUIOne_UICtrl : UI_ctrl
     private Button Emp_TakeCube;
     private Text Txt_SelectName;
     private Text Txt_No;
+    /// <summary>
+    /// The scene position the selection was opened for.
+    /// </summary>
+    public Vector3 ScenePos { get; set; }
     public override void Awake()
     {
         // Base setup runs before InitComponent, so the base state is ready before this screen

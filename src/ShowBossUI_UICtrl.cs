@@ -14,6 +14,31 @@ public partial class ShowBossUI_UICtrl : UI_ctrl
     private Text Txt_Security;
     private GameObject Img_SecurityAd;
     private bool haveSecurity;
+
+    public override void Awake()
+    {
+        base.Awake();
+        InitComponent();
+    }
+
+    void Start()
+    {
+        Btn_Fight.onClick.AddListener(OnClickFight);
+        Btn_Close.onClick.AddListener(OnClickClose);
+    }
+
+    /// <summary>
+    /// A fight shows the boss (GameEvent_ShowBoss); either way the popup then closes.
+    /// </summary>
+    void OnFightClose(bool fight)
+    {
+        if (fight)
+        {
+            UnitySingleton<EventMgr>.Instance.Emit(GameEventConst.GameEvent_ShowBoss, null);
+        }
+        CloseUI();
+    }
+
     void OnDestroy()
     {
         // Every exit from this popup, whichever button closed it, tells listeners that the
@@ -22,8 +47,7 @@ public partial class ShowBossUI_UICtrl : UI_ctrl
     }
 
     /// <summary>
-    /// Fight and close both take the same path with true, so the two buttons currently end the
-    /// popup the same way.
+    /// Fight passes true and starts the fight; close passes false and only ends the popup.
     /// </summary>
     void OnClickFight()
     {
@@ -32,7 +56,7 @@ public partial class ShowBossUI_UICtrl : UI_ctrl
 
     void OnClickClose()
     {
-        OnFightClose(true);
+        OnFightClose(false);
     }
 
 

@@ -18,6 +18,31 @@ public class SkinShopUI_UICtrl : UI_ctrl
 
     private int PosIndex; //位置下标
     private int CurrIndex;
+    private Button Btn_Left, Btn_Right;
+
+    public override void Awake()
+    {
+        base.Awake();
+        InitComponent();
+    }
+
+    /// <summary>
+    /// Lists one entry per skin of ConfigMgr.skinLst under the scroll view's content.
+    /// </summary>
+    void Start()
+    {
+        currLst = UnitySingleton<ConfigMgr>.Instance.skinLst;
+        _itemList = new List<Item_Skin_UICtrl>();
+        foreach (goodsShop skin in currLst)
+        {
+            Item_Skin_UICtrl skinItem = UnitySingleton<UI_manager>.Instance.ShowUIView<Item_Skin_UICtrl>(UIPrefab.Item_Skin);
+            skinItem.transform.SetParent(_content, false);
+            skinItem.SetData(skin, this);
+            _itemList.Add(skinItem);
+        }
+        Btn_Left.onClick.AddListener(OnClickLeft);
+        Btn_Right.onClick.AddListener(OnClickRight);
+    }
 
     void InitEventLister()
     {
@@ -47,18 +72,23 @@ public class SkinShopUI_UICtrl : UI_ctrl
     }
 
     /// <summary>
-    /// Both arrow handlers close the shop with two empty strings, so neither one moves through the
-    /// skin list.
+    /// The arrows move one skin back or on through the list, stopping at its ends, and scroll the
+    /// list to that skin.
     /// </summary>
     void OnClickLeft()
     {
-        OnCloseUI("", "");
-
+        MoveTo(CurrIndex - 1);
     }
 
     void OnClickRight()
     {
-        OnCloseUI("", "");
+        MoveTo(CurrIndex + 1);
+    }
+
+    void MoveTo(int index)
+    {
+        CurrIndex = Mathf.Clamp(index, 0, currLst.Count - 1);
+        SV_SkinLst.horizontalNormalizedPosition = currLst.Count > 1 ? (float)CurrIndex / (currLst.Count - 1) : 0;
     }
 
 }

@@ -33,6 +33,59 @@ public partial class SpecialEventUI_UICtrl : UI_ctrl
     private int TestCount;
     private string nextQuest;
     private string FreeName;
+    private Button Btn_Close;
+
+    public override void Awake()
+    {
+        base.Awake();
+        InitComponent();
+    }
+
+    void Start()
+    {
+        Btn_GetReward.onClick.AddListener(OnClickGetReward);
+        Btn_NorGetReward.onClick.AddListener(OnClickNorGetReward);
+        Btn_AdGetReward.onClick.AddListener(OnClickAdGetReward);
+        Btn_Close.onClick.AddListener(OnClickClose);
+        SendEvent();
+    }
+
+    /// <summary>
+    /// The opener hands the popup its event: the reward is eventRewCount, btn2RewX times through
+    /// the ad.
+    /// </summary>
+    public void SetData(gameEvent data)
+    {
+        CurrData = data;
+        EventKey = data.id;
+        eventType = data.eventType;
+        RewardType = data.eventRewType;
+        RewardValue = data.eventRewCount;
+        Txt_GetValue.text = RewardValue.ToString();
+        Txt_GetTenValue.text = (RewardValue * data.btn2RewX).ToString();
+    }
+
+    /// <summary>
+    /// A plain get grants the reward at once; a video get grants it btn2RewX times once the ad has
+    /// rewarded. The popup closes after the reward.
+    /// </summary>
+    void OnClickGet(bool video)
+    {
+        IsVideo = video;
+        if (video)
+        {
+            UnitySingleton<AdMgr>.Instance.ShowRewardVideo(() => GetReward(CurrData.btn2RewX));
+            return;
+        }
+        GetReward(1);
+    }
+
+    void GetReward(int times)
+    {
+        UnitySingleton<ConfigMgr>.Instance._gdata.Money += RewardValue * times;
+        PlayAudio("Gold");
+        CloseUI();
+    }
     void PlayAudio(string name)
     {
         // The sound name is dropped into Sounds/{0}.mp3; for example, "Gold" loads

@@ -36,8 +36,13 @@ public class StudentAi : MonoBehaviour
 
 	private float carzzy_time;
 	
+	void Awake()
+	{
+		Selftransfrom = transform;
+	}
+
 	/// <summary>
-	/// Selftransfrom must be assigned first, or reading position throws NullReferenceException.
+	/// The position of the transform Awake keeps in Selftransfrom.
 	/// </summary>
 	public Vector3 GetPost()
 	{

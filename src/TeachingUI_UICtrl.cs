@@ -23,6 +23,7 @@ public class TeachingUI_UICtrl : UI_ctrl
     {
         base.Awake();
         InitComponent();
+        button.onClick.AddListener(() => StartCoroutine(Del()));
     }
 
 

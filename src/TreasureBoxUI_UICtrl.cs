@@ -26,6 +26,17 @@ public class TreasureBoxUI_UICtrl : UI_ctrl
     private GameObject ItemSparkleSoftBlue2;
     private GameObject Img_BoxBG;
     private List<int> treasureBoxRewards;
+
+    public override void Awake()
+    {
+        base.Awake();
+        InitComponent();
+    }
+
+    void Start()
+    {
+        SendEvent();
+    }
     /// <summary>
     /// This stops the controlled role while the box is being opened.
     /// </summary>

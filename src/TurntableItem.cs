@@ -14,4 +14,16 @@ using UnityEngine.UI;
             ItemIndex = index;
             SetData();
         }
+
+        /// <summary>
+        /// Shows the slot's skin fragment and how many of it the player holds.
+        /// </summary>
+        public void SetData()
+        {
+            goodsShop data = UnitySingleton<ConfigMgr>.Instance.FragmentsLst[ItemIndex];
+            int have;
+            UnitySingleton<ConfigMgr>.Instance._gdata.CurrFragmentsSkinDic.TryGetValue(data.goodsID, out have);
+            ItemName.text = data.goodsName;
+            ItemValue.text = have.ToString();
+        }
     }

@@ -19,6 +19,11 @@ public class UIEff_Buff_UICtrl : UI_ctrl
         InitComponent();
     }
 
+    void OnEnable()
+    {
+        StartCoroutine(Over());
+    }
+
     /// <summary>
     ///  结束事件
     /// </summary>
@@ -26,5 +31,6 @@ public class UIEff_Buff_UICtrl : UI_ctrl
     IEnumerator Over()
     {
         yield return new WaitForSeconds(1.2f);
+        Close();
     }
 }

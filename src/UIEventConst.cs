@@ -77,6 +77,7 @@ public class UIEventConst
     public const string UIEvent_ChangeToFloorOver = "UIEvent_ChangeToFloorOver";//换层结束
 
     public const string UIEvent_ShowAddGetGold = "UIEvent_ShowAddGetGold";//显示获得金币
+    public const string UIEvent_UpdateGoldView = "UIEvent_UpdateGoldView";//更新金币显示
     public const string UIEvent_ShowTips = "UIEvent_ShowTips";//显示提示
     /// <summary>
     /// Each pooled item type has its own return event string.

@@ -17,6 +17,12 @@ public class VersionUI_UICtrl : UnitySingleton<VersionUI_UICtrl>
     /// 安卓跳转地址
     /// </summary>
     public string Android_url;
+
+    void Start()
+    {
+        Btn_Updates.onClick.AddListener(Updates);
+    }
+
     private void Updates()
     {
         // This opens the store page set in Android_url; if that field is empty there is no page to

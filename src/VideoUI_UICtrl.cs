@@ -8,10 +8,24 @@ public partial class VideoUI_UICtrl : UI_ctrl
 
     private Animator animator;
     private RoleCamera roleCamera;
+    private Button Btn_Get;
+    private Button Btn_Drone;
+    private Button Btn_Clear;
     public override void Awake()
     {
         base.Awake();
         InitComponent();
+        Btn_Get.onClick.AddListener(GetBtnClick);
+        Btn_Drone.onClick.AddListener(DroneBtnClick);
+        Btn_Clear.onClick.AddListener(ClearBtnClick);
+    }
+
+    /// <summary>
+    /// 视频结束
+    /// </summary>
+    void VideoOver()
+    {
+        CloseUI();
     }
 
 
@@ -38,6 +52,7 @@ public partial class VideoUI_UICtrl : UI_ctrl
         // The 4.3 second wait matches the length of the student pull clip before the scene goes
         // on.
         yield return new WaitForSeconds((float)4.3);
+        VideoOver();
     }
 
     /// <summary>

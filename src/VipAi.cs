@@ -21,8 +21,13 @@ public class VipAi : MonoBehaviour
 
 
 
+    void Awake()
+    {
+        Selftransfrom = transform;
+    }
+
     /// <summary>
-    /// Selftransfrom must be assigned first, or reading position throws.
+    /// The position of the transform Awake keeps in Selftransfrom.
     /// </summary>
     public Vector3 GetPost()
     {

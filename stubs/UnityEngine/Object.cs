@@ -76,6 +76,11 @@ namespace UnityEngine
 
         public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
 
+        public static T[] FindObjectsOfType<T>() where T : Object
+        {
+            return EngineLoop.objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<T>()).ToArray();
+        }
+
         public static Object FindObjectOfType(Type type)
         {
             if (typeof(GameObject).IsAssignableFrom(type))
@@ -93,7 +98,7 @@ namespace UnityEngine
     public class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        bool m_Active = true;
+        internal bool m_Active = true;
 
         public GameObject() : this("New Game Object") { }
 

@@ -130,8 +130,10 @@ namespace UnityEngine
                         }
                 go.AddComponent(script);
             }
-            // Prefabs are assets, not scene objects: keep the placeholder out of the scene.
+            // Prefabs are assets, not scene objects: keep the placeholder out of the scene. It was
+            // inactive only so that its scripts did not wake; its copies are active.
             EngineLoop.objects.RemoveAll(o => o.transform.root == go.transform);
+            go.m_Active = true;
             return go;
         }
 
