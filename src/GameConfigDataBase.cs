@@ -34,18 +34,4 @@ public class GameConfigDataBase
         dataDic[path] = table;
         return rows;
     }
-
-    /// <summary>
-    /// A loaded row of the table by its id, or null.
-    /// </summary>
-    public static T GetData<T>(string path, string id) where T : GameConfigDataBase
-    {
-        Dictionary<string, GameConfigDataBase> table;
-        GameConfigDataBase row = null;
-        if (dataDic.TryGetValue(path, out table))
-        {
-            table.TryGetValue(id, out row);
-        }
-        return row as T;
-    }
 }

@@ -173,6 +173,8 @@ public partial class MainUI_UICtrl : UI_ctrl
         UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_ShowShopRed, ShowShopRed);
         UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_GetPower, OnGetPower);
         UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_CloseInsert, CloseInsert);
+        UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_UpdateGoldView, UpdateGoldView);
+        UpdateGoldView(null, null);
     }
 
     void OnDestroy()
@@ -185,6 +187,15 @@ public partial class MainUI_UICtrl : UI_ctrl
         UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_ShowShopRed, ShowShopRed);
         UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_GetPower, OnGetPower);
         UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_CloseInsert, CloseInsert);
+        UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_UpdateGoldView, UpdateGoldView);
+    }
+
+    /// <summary>
+    /// As the gold view, shows the player's gold whenever it is told the gold changed.
+    /// </summary>
+    void UpdateGoldView(string event_name, object udata)
+    {
+        Txt_Gold.text = UnitySingleton<ConfigMgr>.Instance._gdata.Money.ToString();
     }
 
     /// <summary>

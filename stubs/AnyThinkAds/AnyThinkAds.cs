@@ -8,17 +8,6 @@ namespace AnyThinkAds.Api
     public class ATCallbackInfo
     {
         public string adunit_id;
-        public string adsource_id;
-        public int network_firm_id;
-        public string network_placement_id;
-
-        public ATCallbackInfo(string placementId)
-        {
-            adunit_id = placementId;
-            adsource_id = "";
-            network_firm_id = 0;
-            network_placement_id = "";
-        }
     }
 
     public interface ATRewardedVideoListener
@@ -53,11 +42,6 @@ namespace AnyThinkAds.Api
             Debug.Log("ATSDKAPI initSDK " + appId);
             if (listener != null)
                 listener.initSuccess();
-        }
-
-        public static void setLogDebug(bool isDebug)
-        {
-            Debug.Log("ATSDKAPI setLogDebug " + isDebug);
         }
     }
 
@@ -110,7 +94,7 @@ namespace AnyThinkAds.Api
             }
             if (listener == null)
                 return;
-            ATCallbackInfo info = new ATCallbackInfo(placementId);
+            ATCallbackInfo info = new ATCallbackInfo { adunit_id = placementId };
             listener.onRewardedVideoAdPlayStart(placementId, info);
             listener.onRewardedVideoAdPlayEnd(placementId, info);
             listener.onReward(placementId, info);

@@ -5,8 +5,6 @@ namespace UnityEngine.Events
 {
     public delegate void UnityAction();
 
-    public delegate void UnityAction<T0>(T0 arg0);
-
     public class UnityEvent
     {
         private readonly List<UnityAction> m_Listeners = new List<UnityAction>();
@@ -16,48 +14,11 @@ namespace UnityEngine.Events
             m_Listeners.Add(call);
         }
 
-        public void RemoveListener(UnityAction call)
-        {
-            m_Listeners.Remove(call);
-        }
-
-        public void RemoveAllListeners()
-        {
-            m_Listeners.Clear();
-        }
-
-        // Calls the listeners in the order they were added; listeners added or removed
-        // during the call take effect from the next Invoke.
+        // Calls the listeners in the order they were added.
         public void Invoke()
         {
             foreach (UnityAction call in m_Listeners.ToArray())
                 call();
-        }
-    }
-
-    public class UnityEvent<T0>
-    {
-        private readonly List<UnityAction<T0>> m_Listeners = new List<UnityAction<T0>>();
-
-        public void AddListener(UnityAction<T0> call)
-        {
-            m_Listeners.Add(call);
-        }
-
-        public void RemoveListener(UnityAction<T0> call)
-        {
-            m_Listeners.Remove(call);
-        }
-
-        public void RemoveAllListeners()
-        {
-            m_Listeners.Clear();
-        }
-
-        public void Invoke(T0 arg0)
-        {
-            foreach (UnityAction<T0> call in m_Listeners.ToArray())
-                call(arg0);
         }
     }
 }
@@ -68,34 +29,24 @@ namespace UnityEngine.EventSystems
     public class PointerEventData
     {
         public Vector2 position { get; set; }
-        public Vector2 delta { get; set; }
-        public int pointerId { get; set; }
-
-        public PointerEventData()
-        {
-        }
     }
 
-    public interface IEventSystemHandler
-    {
-    }
-
-    public interface IPointerDownHandler : IEventSystemHandler
+    public interface IPointerDownHandler
     {
         void OnPointerDown(PointerEventData eventData);
     }
 
-    public interface IPointerUpHandler : IEventSystemHandler
+    public interface IPointerUpHandler
     {
         void OnPointerUp(PointerEventData eventData);
     }
 
-    public interface IDragHandler : IEventSystemHandler
+    public interface IDragHandler
     {
         void OnDrag(PointerEventData eventData);
     }
 
-    public interface IPointerExitHandler : IEventSystemHandler
+    public interface IPointerExitHandler
     {
         void OnPointerExit(PointerEventData eventData);
     }

@@ -28,7 +28,7 @@ namespace UnityEngine.UI
         public float fillAmount
         {
             get { return m_FillAmount; }
-            set { m_FillAmount = value < 0f ? 0f : (value > 1f ? 1f : value); }
+            set { m_FillAmount = Mathf.Clamp01(value); }
         }
     }
 
@@ -38,88 +38,25 @@ namespace UnityEngine.UI
         {
         }
 
-        private ButtonClickedEvent m_OnClick = new ButtonClickedEvent();
-
-        public bool interactable { get; set; } = true;
-
-        public ButtonClickedEvent onClick
-        {
-            get { return m_OnClick; }
-            set { m_OnClick = value; }
-        }
+        public ButtonClickedEvent onClick { get; } = new ButtonClickedEvent();
     }
 
     public class Slider : MonoBehaviour
     {
-        private float m_MinValue = 0f;
-        private float m_MaxValue = 1f;
-        private float m_Value = 0f;
+        private float m_Value;
 
-        public float minValue
-        {
-            get { return m_MinValue; }
-            set { m_MinValue = value; this.value = m_Value; }
-        }
-
-        public float maxValue
-        {
-            get { return m_MaxValue; }
-            set { m_MaxValue = value; this.value = m_Value; }
-        }
-
-        // The engine keeps the value between minValue and maxValue.
+        // The engine keeps the value between its minimum 0 and maximum 1.
         public float value
         {
             get { return m_Value; }
-            set { m_Value = value < m_MinValue ? m_MinValue : (value > m_MaxValue ? m_MaxValue : value); }
+            set { m_Value = Mathf.Clamp01(value); }
         }
     }
 
     public class ScrollRect : MonoBehaviour
     {
-        public class ScrollRectEvent : UnityEvent<Vector2>
-        {
-        }
-
-        private ScrollRectEvent m_OnValueChanged = new ScrollRectEvent();
-        private float m_Horizontal = 0f;
-        private float m_Vertical = 1f;
-
-        public RectTransform content { get; set; }
-
-        public ScrollRectEvent onValueChanged
-        {
-            get { return m_OnValueChanged; }
-            set { m_OnValueChanged = value; }
-        }
-
-        // 0 is the left/bottom end, 1 the right/top end; a change is reported to onValueChanged.
-        public Vector2 normalizedPosition
-        {
-            get { return new Vector2(m_Horizontal, m_Vertical); }
-            set { Scroll(value.x, value.y); }
-        }
-
-        public float horizontalNormalizedPosition
-        {
-            get { return m_Horizontal; }
-            set { Scroll(value, m_Vertical); }
-        }
-
-        public float verticalNormalizedPosition
-        {
-            get { return m_Vertical; }
-            set { Scroll(m_Horizontal, value); }
-        }
-
-        private void Scroll(float horizontal, float vertical)
-        {
-            if (horizontal == m_Horizontal && vertical == m_Vertical)
-                return;
-            m_Horizontal = horizontal;
-            m_Vertical = vertical;
-            m_OnValueChanged.Invoke(new Vector2(m_Horizontal, m_Vertical));
-        }
+        // 0 is the left end, 1 the right end.
+        public float horizontalNormalizedPosition { get; set; }
     }
 
     public class ToggleGroup : MonoBehaviour

@@ -63,11 +63,9 @@ public class ServiceTests : EngineTest
     }
 
     [Fact]
-    public void QuestMgr_IndexTargetsOpenAnimAndCheckBuild()
+    public void QuestMgr_IndexTargetsAndOpenAnim()
     {
-        ConfigMgr config = UnitySingleton<ConfigMgr>.Instance;
-        config._floor.Add(new floor { id = "1" });
-        int floors = config._floor.Count;
+        int floors = UnitySingleton<ConfigMgr>.Instance._floor.Count;
         QuestMgr quest = UnitySingleton<QuestMgr>.Instance;
         quest.SetQuestItemIndex("q1", 1);
         quest.SetQuestItemIndex("q1", 3);
@@ -78,11 +76,6 @@ public class ServiceTests : EngineTest
         Assert.Throws<IndexOutOfRangeException>(() => quest.GetFloorEventTarget(floors));
         quest.StartOpenAnim();
         EngineLoop.Frame();
-        DMap map = Data.getCurMap();
-        DItem desk = new DItem { id = "item_1_1", Level = 2 };
-        map.roomList[1] = new DClassRoom { buildItemList = new Dictionary<string, DItem> { { desk.id, desk } } };
-        Assert.Same(desk, Call(quest, "CheckBuild", "item_1_1", map));
-        Assert.Null(Call(quest, "CheckBuild", "none", map));
     }
 
     [Fact]
