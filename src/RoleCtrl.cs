@@ -3,6 +3,8 @@ using UnityEngine.EventSystems;
 
 /// <summary>
 /// Base for role controllers; every hook is an empty virtual, so overrides need not call base.
+/// The engine's messages call them: Awake OnInit, Start OnOpen, OnDisable OnClose, OnDestroy
+/// OnBeforeDestroy.
 /// </summary>
 public class RoleCtrl : MonoBehaviour
 {
@@ -13,6 +15,10 @@ public class RoleCtrl : MonoBehaviour
     void Start()
     {
         OnOpen();
+    }
+    void OnDisable()
+    {
+        OnClose();
     }
     void OnDestroy()
     {
