@@ -36,7 +36,6 @@ namespace UnityEngine
         public static void Frame(float dt = 0.02f)
         {
             Time.deltaTime = dt;
-            Time.fixedDeltaTime = dt;
             Time.time += dt;
             Time.frameCount++;
             foreach (MonoBehaviour mb in Live())
@@ -47,7 +46,6 @@ namespace UnityEngine
             }
             foreach (MonoBehaviour mb in Live()) SendMessage(mb, "FixedUpdate");
             foreach (MonoBehaviour mb in Live()) SendMessage(mb, "Update");
-            foreach (MonoBehaviour mb in Live()) SendMessage(mb, "LateUpdate");
             StepCoroutines(false);
             DG.Tweening.DOTween.Step(dt);
             foreach (KeyValuePair<float, Action> timer in timers.ToArray())
@@ -93,11 +91,6 @@ namespace UnityEngine
             timers.Add(new KeyValuePair<float, Action>(Time.time + t, () => Object.Destroy(obj)));
         }
 
-        internal static void Invoke(MonoBehaviour mb, string method, float t)
-        {
-            timers.Add(new KeyValuePair<float, Action>(Time.time + t, () => { if (mb != null) SendMessage(mb, method); }));
-        }
-
         internal static void SendMessage(MonoBehaviour mb, string method)
         {
             for (Type t = mb.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
@@ -114,12 +107,8 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; internal set; } = 0.02f;
-        public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float time { get; internal set; }
-        public static float unscaledDeltaTime { get { return deltaTime; } }
-        public static float realtimeSinceStartup { get { return time; } }
         public static int frameCount { get; internal set; }
-        public static float timeScale { get; set; } = 1f;
     }
 
     public class YieldInstruction { }
@@ -132,8 +121,6 @@ namespace UnityEngine
     }
 
     public class WaitForEndOfFrame : YieldInstruction { }
-
-    public class WaitForFixedUpdate : YieldInstruction { }
 
     public sealed class Coroutine : YieldInstruction
     {

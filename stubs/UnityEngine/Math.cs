@@ -11,7 +11,6 @@ namespace UnityEngine
         public Vector2(float x, float y) { this.x = x; this.y = y; }
 
         public static Vector2 zero { get { return new Vector2(0, 0); } }
-        public static Vector2 one { get { return new Vector2(1, 1); } }
 
         public float magnitude { get { return (float)Math.Sqrt(x * x + y * y); } }
 
@@ -23,8 +22,6 @@ namespace UnityEngine
         public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
         public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-
-        public static float Distance(Vector2 a, Vector2 b) { return (a - b).magnitude; }
 
         public override bool Equals(object other) { return other is Vector2 && this == (Vector2)other; }
         public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() << 2; }
@@ -42,12 +39,8 @@ namespace UnityEngine
 
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 one { get { return new Vector3(1, 1, 1); } }
-        public static Vector3 up { get { return new Vector3(0, 1, 0); } }
-        public static Vector3 forward { get { return new Vector3(0, 0, 1); } }
 
         public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
-
-        public Vector3 normalized { get { float m = magnitude; return m > 1e-5f ? this / m : zero; } }
 
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
@@ -58,19 +51,10 @@ namespace UnityEngine
         public static bool operator ==(Vector3 a, Vector3 b) { return (a - b).magnitude < 1e-5f; }
         public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
 
-        public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
-
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
         {
             t = Mathf.Clamp01(t);
             return a + (b - a) * t;
-        }
-
-        public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta)
-        {
-            Vector3 d = target - current;
-            float m = d.magnitude;
-            return m <= maxDistanceDelta || m == 0f ? target : current + d / m * maxDistanceDelta;
         }
 
         public override bool Equals(object other) { return other is Vector3 && this == (Vector3)other; }
@@ -78,29 +62,10 @@ namespace UnityEngine
         public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
     }
 
-    // Rotations are kept as Euler angles: nothing here renders, so no quaternion algebra is needed.
+    // Nothing here renders: a rotation is only a type the scripts declare.
     [Serializable]
     public struct Quaternion
     {
-        public Vector3 eulerAngles;
-
-        public static Quaternion identity { get { return new Quaternion(); } }
-
-        public static Quaternion Euler(Vector3 euler) { return new Quaternion { eulerAngles = euler }; }
-
-        public static Quaternion Euler(float x, float y, float z) { return Euler(new Vector3(x, y, z)); }
-
-        public static Vector3 operator *(Quaternion q, Vector3 v) { return v; }
-    }
-
-    public struct Color
-    {
-        public float r, g, b, a;
-
-        public Color(float r, float g, float b, float a = 1f) { this.r = r; this.g = g; this.b = b; this.a = a; }
-
-        public static Color white { get { return new Color(1, 1, 1); } }
-        public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
     }
 
     public static class Mathf
@@ -108,28 +73,20 @@ namespace UnityEngine
         public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
         public static int Clamp(int v, int min, int max) { return v < min ? min : v > max ? max : v; }
         public static float Clamp01(float v) { return Clamp(v, 0f, 1f); }
-        public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
-        public static float Abs(float v) { return Math.Abs(v); }
         public static float Max(float a, float b) { return Math.Max(a, b); }
         public static float Min(float a, float b) { return Math.Min(a, b); }
-        public static int Max(int a, int b) { return Math.Max(a, b); }
-        public static int Min(int a, int b) { return Math.Min(a, b); }
-        public static int FloorToInt(float v) { return (int)Math.Floor(v); }
         public static int CeilToInt(float v) { return (int)Math.Ceiling(v); }
         public static int RoundToInt(float v) { return (int)Math.Round(v); }
-        public static float Pow(float f, float p) { return (float)Math.Pow(f, p); }
     }
 
     public static class Random
     {
-        static System.Random rng = new System.Random();
+        static readonly System.Random rng = new System.Random();
 
         /// <summary>An int between min (inclusive) and max (exclusive).</summary>
         public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
 
         /// <summary>A float between min and max, both inclusive.</summary>
         public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
-
-        public static void InitState(int seed) { rng = new System.Random(seed); }
     }
 }

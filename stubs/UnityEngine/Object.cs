@@ -47,22 +47,11 @@ namespace UnityEngine
             obj.destroyed = true;
         }
 
-        public static void DestroyImmediate(Object obj) { Destroy(obj); }
-
         public static void DontDestroyOnLoad(Object target) { }
 
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original, null); }
 
         public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Instantiate((Object)original, parent); }
-
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            T clone = (T)Instantiate((Object)original, null);
-            GameObject go = clone as GameObject ?? (clone as Component).gameObject;
-            go.transform.position = position;
-            go.transform.rotation = rotation;
-            return clone;
-        }
 
         public static Object Instantiate(Object original, Transform parent)
         {
@@ -109,18 +98,9 @@ namespace UnityEngine
             EngineLoop.objects.Add(this);
         }
 
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (Type t in components) AddComponent(t);
-        }
-
         public Transform transform { get { return (Transform)components[0]; } }
 
         public GameObject gameObject { get { return this; } }
-
-        public string tag { get; set; }
-
-        public int layer { get; set; }
 
         public bool activeSelf { get { return m_Active; } }
 
@@ -180,8 +160,6 @@ namespace UnityEngine
 
         public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 
-        public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>(false).FirstOrDefault(); }
-
         public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
             List<T> found = new List<T>();
@@ -190,11 +168,6 @@ namespace UnityEngine
             foreach (Transform child in transform.children)
                 found.AddRange(child.gameObject.GetComponentsInChildren<T>(includeInactive));
             return found.ToArray();
-        }
-
-        public static GameObject Find(string name)
-        {
-            return EngineLoop.objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
         }
 
         internal void RemoveComponent(Component c)
@@ -226,8 +199,7 @@ namespace UnityEngine
             GameObject clone = new GameObject(name);
             clone.m_Active = m_Active;
             clone.transform.localPosition = transform.localPosition;
-            clone.transform.localRotation = transform.localRotation;
-            clone.transform.localScale = transform.localScale;
+            clone.transform.localEulerAngles = transform.localEulerAngles;
             if (parent != null) clone.transform.SetParent(parent, false);
             foreach (Transform child in transform.children) child.gameObject.Clone(clone.transform);
             foreach (Component c in components.Skip(1))
@@ -258,13 +230,9 @@ namespace UnityEngine
 
         public override string name { get { return gameObject.name; } set { if (gameObject != null) gameObject.name = value; } }
 
-        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
-
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 
         public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-
-        public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return gameObject.GetComponentsInChildren<T>(includeInactive); }
     }
@@ -285,8 +253,6 @@ namespace UnityEngine
                     EngineLoop.SendMessage(mb, value ? "OnEnable" : "OnDisable");
             }
         }
-
-        public bool isActiveAndEnabled { get { return enabled && gameObject.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
@@ -310,29 +276,6 @@ namespace UnityEngine
             return co;
         }
 
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine != null) routine.done = true;
-        }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (Coroutine co in EngineLoop.coroutines)
-                if (co.routine == routine) co.done = true;
-        }
-
-        public void StopAllCoroutines()
-        {
-            foreach (Coroutine co in EngineLoop.coroutines)
-                if (co.owner == this) co.done = true;
-        }
-
-        public void Invoke(string methodName, float time)
-        {
-            EngineLoop.Invoke(this, methodName, time);
-        }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public class Transform : Component, IEnumerable
@@ -342,23 +285,13 @@ namespace UnityEngine
 
         public Vector3 localPosition { get; set; }
 
-        public Quaternion localRotation { get; set; } = Quaternion.identity;
-
-        public Vector3 localScale { get; set; } = Vector3.one;
-
         public Vector3 position
         {
             get { return m_Parent == null ? localPosition : m_Parent.position + localPosition; }
             set { localPosition = m_Parent == null ? value : value - m_Parent.position; }
         }
 
-        public Quaternion rotation { get { return localRotation; } set { localRotation = value; } }
-
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-
-        public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
-
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
+        public Vector3 localEulerAngles { get; set; }
 
         public Transform parent { get { return m_Parent; } set { SetParent(value); } }
 
@@ -398,34 +331,10 @@ namespace UnityEngine
             m_Parent.children.Add(this);
         }
 
-        public void SetAsFirstSibling()
-        {
-            if (m_Parent == null) return;
-            m_Parent.children.Remove(this);
-            m_Parent.children.Insert(0, this);
-        }
-
-        public int GetSiblingIndex() { return m_Parent == null ? 0 : m_Parent.children.IndexOf(this); }
-
-        public void LookAt(Vector3 worldPosition) { }
-
-        public void LookAt(Transform target) { }
-
-        public void Translate(Vector3 translation) { position += translation; }
-
-        public void Rotate(Vector3 eulers) { eulerAngles += eulers; }
-
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
     }
 
     public class RectTransform : Transform
     {
-        public Vector2 anchoredPosition
-        {
-            get { return new Vector2(localPosition.x, localPosition.y); }
-            set { localPosition = new Vector3(value.x, value.y, localPosition.z); }
-        }
-
-        public Vector2 sizeDelta { get; set; }
     }
 }

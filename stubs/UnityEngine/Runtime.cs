@@ -12,8 +12,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Console.WriteLine(message); }
-        public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
-        public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
     }
 
     /// <summary>Keeps values in memory for the run.</summary>
@@ -30,10 +28,7 @@ namespace UnityEngine
         public static void SetString(string key, string value) { values[key] = value; }
         public static void SetInt(string key, int value) { values[key] = value; }
         public static void SetFloat(string key, float value) { values[key] = value; }
-        public static bool HasKey(string key) { return values.ContainsKey(key); }
-        public static void DeleteKey(string key) { values.Remove(key); }
         public static void DeleteAll() { values.Clear(); }
-        public static void Save() { }
 
         // As in the engine, a key stored as another type reads as the default.
         static T Get<T>(string key, T defaultValue)
@@ -43,19 +38,12 @@ namespace UnityEngine
         }
     }
 
-    public enum RuntimePlatform { Android, IPhonePlayer, WindowsEditor }
-
     public static class Application
     {
         public static string version { get { return "1.0.0"; } }
-        public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-        public static string persistentDataPath { get { return Path.GetTempPath(); } }
-        public static int targetFrameRate { get; set; }
 
         /// <summary>No browser here: prints the address it would open.</summary>
         public static void OpenURL(string url) { Console.WriteLine("OpenURL " + url); }
-
-        public static void Quit() { }
     }
 
     public class TextAsset : Object
@@ -70,10 +58,7 @@ namespace UnityEngine
     public class Shader : Object { }
     public class AnimationCurve { }
 
-    public class Material : Object
-    {
-        public Material(Shader shader) { }
-    }
+    public class Material : Object { }
 
     public class AudioClip : Object { }
 
@@ -81,12 +66,8 @@ namespace UnityEngine
     {
         public AudioClip clip { get; set; }
         public bool loop { get; set; }
-        public float volume { get; set; } = 1f;
-        public bool isPlaying { get; private set; }
 
-        public void Play() { isPlaying = clip != null; }
-        public void Stop() { isPlaying = false; }
-        public void PlayOneShot(AudioClip c) { }
+        public void Play() { }
     }
 
     public static class Resources
@@ -155,7 +136,6 @@ namespace UnityEngine
         public static Camera main { get { return Object.FindObjectOfType<Camera>(); } }
 
         public float fieldOfView { get; set; } = 60f;
-        public float orthographicSize { get; set; } = 5f;
 
         // No projection is rendered: a world point maps to the same screen point.
         public Vector3 WorldToScreenPoint(Vector3 position) { return position; }
@@ -172,9 +152,6 @@ namespace UnityEngine
 
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
     }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class SerializeField : Attribute { }
 
     // Components the game only declares.
     public class Animator : Behaviour { }
