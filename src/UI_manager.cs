@@ -42,14 +42,19 @@ public partial class UI_manager : UnitySingleton<UI_manager>{
     /// </summary>
     public MainUI_UICtrl currGoldView;
 
+    public override void Awake()
+    {
+        base.Awake();
+        m_UIDic = new Dictionary<int, UI_ctrl>();
+        m_UIPool = new Dictionary<string, Queue<UI_ctrl>>();
+    }
+
     /// <summary>
     /// Takes the game's data and builds one array of corner points per floor from FreeViewBox's
     /// children.
     /// </summary>
     void Start () {
         gData = UnitySingleton<ConfigMgr>.Instance._gdata;
-        m_UIDic = m_UIDic ?? new Dictionary<int, UI_ctrl>();
-        m_UIPool = m_UIPool ?? new Dictionary<string, Queue<UI_ctrl>>();
         if (FreeViewBox == null)
         {
             return;
@@ -71,8 +76,6 @@ public partial class UI_manager : UnitySingleton<UI_manager>{
     /// </summary>
     public UI_ctrl ShowUIView(string name)
     {
-        m_UIDic = m_UIDic ?? new Dictionary<int, UI_ctrl>();
-        m_UIPool = m_UIPool ?? new Dictionary<string, Queue<UI_ctrl>>();
         UI_ctrl ctrl = null;
         Queue<UI_ctrl> pool;
         while (ctrl == null && m_UIPool.TryGetValue(name, out pool) && pool.Count > 0)
@@ -124,8 +127,6 @@ public partial class UI_manager : UnitySingleton<UI_manager>{
 
     void DropView(UI_ctrl ctrl)
     {
-        m_UIDic = m_UIDic ?? new Dictionary<int, UI_ctrl>();
-        m_UIPool = m_UIPool ?? new Dictionary<string, Queue<UI_ctrl>>();
         foreach (KeyValuePair<int, UI_ctrl> pair in new List<KeyValuePair<int, UI_ctrl>>(m_UIDic))
         {
             if (pair.Value == ctrl || pair.Value == null)
