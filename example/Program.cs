@@ -27,6 +27,7 @@ public static class Program
     public static void BuildScene()
     {
         new GameObject("Game").AddComponent<Game>();
+        new GameObject("AiMgr").AddComponent<AiMgr>();
 
         UI_manager ui = new GameObject("UI_manager").AddComponent<UI_manager>();
         ui.canvas = new GameObject("Canvas");

@@ -16,11 +16,36 @@ public partial class AiMgr : UnitySingleton<AiMgr>
     Dictionary<int, FloorAi> FloorDic;
     Dictionary<int, float> AnimatorTimeDic;
 
+    //Boss的血量,表中没有
+    const int BossHp = 5;
+    GameObject Boss;
+
     public override void Awake()
     {
         base.Awake();
         FloorDic = new Dictionary<int, FloorAi>();
+        BossPrefab = Resources.Load<GameObject>("Role/Boss");
+        UnitySingleton<EventMgr>.Instance.AddListener(GameEventConst.GameEvent_ShowBoss, ShowBoss);
+        UnitySingleton<EventMgr>.Instance.AddListener(GameEventConst.GameEvent_HideBoss, HideBoss);
     }
+
+    #region Boss
+    //出现Boss:Boss数据与血量,从BossPrefab创建,显示攻击条
+    void ShowBoss(string event_name, object udata)
+    {
+        UnitySingleton<ConfigMgr>.Instance._gdata.boss = new DBoss { Hp = BossHp };
+        Boss = Instantiate(BossPrefab);
+        Boss.AddComponent<BossAi>();
+        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_ShowAttack);
+    }
+    //Boss被打败:删除Boss,隐藏攻击条
+    void HideBoss(string event_name, object udata)
+    {
+        Destroy(Boss);
+        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_HideAttack);
+    }
+    #endregion
+
     //获取楼层,第一次使用时创建
     public FloorAi GetFloor(int Floor)
     {

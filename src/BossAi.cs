@@ -27,11 +27,26 @@ public partial class BossAi : MonoBehaviour
     private bool CanMove = false;
     private int retrun_start_num = 0;
     /// <summary>
-    /// The boss's data (hp among it) is the game's boss.
+    /// The boss's data (hp among it) is the game's boss; from then on it takes the attacks.
     /// </summary>
     void Start()
     {
         data = UnitySingleton<ConfigMgr>.Instance._gdata.boss;
+        UnitySingleton<EventMgr>.Instance.AddListener(GameEventConst.GameEvent_AttackBoss, AttackBoss);
+    }
+
+    void OnDestroy()
+    {
+        UnitySingleton<EventMgr>.Instance.RemoveListener(GameEventConst.GameEvent_AttackBoss, AttackBoss);
+    }
+
+    //攻击:true为一次打击结束
+    void AttackBoss(string name, object value)
+    {
+        if ((bool)value)
+        {
+            underAttackEnd();
+        }
     }
 
     /// <summary>

@@ -19,9 +19,10 @@ namespace UnityEngine
         /// <summary>Destroys every object and clears time, coroutines, tweens and preferences.</summary>
         public static void Reset()
         {
-            foreach (GameObject go in objects.ToArray())
-                if (go.transform.parent == null) go.DestroyNow();
-            objects.Clear();
+            // An OnDestroy that asks for a singleton makes a new object: it goes too, so that no
+            // object, nor a listener it keeps, outlives the reset.
+            while (objects.Count > 0)
+                foreach (GameObject go in objects.ToArray()) go.DestroyNow();
             behaviours.Clear();
             coroutines.Clear();
             timers.Clear();

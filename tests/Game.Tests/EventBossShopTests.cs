@@ -48,51 +48,37 @@ public class EventBossShopTests : EngineTest
         Assert.Equal(0, Data.Money);
     }
 
-    [Theory]
-    [InlineData("Btn_Fight", true)]
-    [InlineData("Btn_Close", false)]
-    public void ShowBossFightShowsBossCloseDoesNot(string button, bool shows)
-    {
-        Listen(GameEventConst.GameEvent_ShowBoss);
-        ShowBossUI_UICtrl ui = Show<ShowBossUI_UICtrl>(UIPrefab.ShowBossUI);
-        Click(ui, button);
-        Assert.True(ui == null);
-        Assert.Equal(shows, events.Contains(GameEventConst.GameEvent_ShowBoss));
-    }
-
-    // Holding the attack button fills the bar each fixed step; a full bar hits the boss and resets.
+    // Close makes no boss; Fight makes the boss and shows MainUI's attack bar. Each bar filled by
+    // holding the attack button takes one hp off the boss; at 0 the boss goes and the bar hides.
     [Fact]
-    public void HeldAttackButtonFillsBarAndHitsBoss()
+    public void FightMakesTheBossAndFullAttackBarsBeatIt()
     {
-        Listen(GameEventConst.GameEvent_AttackBoss);
+        Program.BuildScene();
         MainUI_UICtrl main = OpenMain();
-        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_ShowAttack);
-        Lister attack = Find(main.transform, "Btn_Attack").GetComponent<Lister>();
-        Image bar = Find(main.transform, "Img_AttackProgress").GetComponent<Image>();
+        Click(Show<ShowBossUI_UICtrl>(UIPrefab.ShowBossUI), "Btn_Close");
+        Assert.Null(Data.boss);
+        Click(Show<ShowBossUI_UICtrl>(UIPrefab.ShowBossUI), "Btn_Fight");
+        EngineLoop.Frame();
+        BossAi boss = Assert.Single(Object.FindObjectsOfType<BossAi>());
+        GameObject button = Find(main.transform, "Btn_Attack").gameObject;
+        Lister attack = button.GetComponent<Lister>();
+        int hp = Data.boss.Hp;
         attack.OnPointerDown(null);
-        EngineLoop.Frames(25);
-        Assert.Empty(events);
-        Assert.Equal(0.5f, bar.fillAmount, 2);
-        EngineLoop.Frames(30);
-        Assert.Equal(new[] { GameEventConst.GameEvent_AttackBoss + ":True" }, events);
-        Assert.True(bar.fillAmount < 0.2f);
+        EngineLoop.Frames(50);
+        Assert.Equal(hp, Data.boss.Hp);
+        EngineLoop.Frame();
+        Assert.Equal(hp - 1, Data.boss.Hp);
         attack.OnPointerUp(null);
         EngineLoop.Frames(60);
-        Assert.Single(events);
-    }
-
-    [Fact]
-    public void BossLosesHpPerAttackAndHidesAtZero()
-    {
-        Listen(GameEventConst.GameEvent_HideBoss);
-        Data.boss = new DBoss { Hp = 2 };
-        BossAi boss = new GameObject("Boss").AddComponent<BossAi>();
-        EngineLoop.Frame();
-        boss.underAttackEnd();
-        Assert.Equal(1, Data.boss.Hp);
-        Assert.Empty(events);
-        boss.underAttackEnd();
-        Assert.Equal(new[] { GameEventConst.GameEvent_HideBoss }, events);
+        Assert.Equal(hp - 1, Data.boss.Hp);
+        attack.OnPointerDown(null);
+        for (int left = hp - 2; left >= 0; left--)
+        {
+            EngineLoop.Frames(51);
+            Assert.Equal(left, Data.boss.Hp);
+        }
+        Assert.True(boss == null);
+        Assert.False(button.activeSelf);
     }
 
     [Fact]
