@@ -35,6 +35,13 @@ public class EvaluationUI_UICtrl : UI_ctrl {
 		Img_Close.onClick.AddListener (OnClose);
 	}
 	/// <summary>
+	/// Gives the popup the gold granted after rating and shows it.
+	/// </summary>
+	public void SetData(double gold){
+		GetGold = gold;
+		Txt_GetValue.text = GetGold.ToString ();
+	}
+	/// <summary>
 	/// Grants the gold, tells the gold view and closes.
 	/// </summary>
 	private void OnClickGetReward(){

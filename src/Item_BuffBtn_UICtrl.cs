@@ -25,6 +25,13 @@ public partial class Item_BuffBtn_UICtrl : UI_ctrl {
 		Init ();
 	}
 	/// <summary>
+	/// Gives the button the name of its boosts and shows them.
+	/// </summary>
+	public void SetData(string buffName){
+		BuffName = buffName;
+		Init ();
+	}
+	/// <summary>
 	/// Gathers the boosts under BuffName and shows their count on the claim badge.
 	/// </summary>
 	void Init(){

@@ -55,6 +55,18 @@ public partial class Item_SelectItem_UICtrl : UI_ctrl
         UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_UpdateSelectItem, UpdateUIEvent);
     }
 
+    /// <summary>
+    /// Gives the item its data and shows it; a costing item costs its itemPro's build price.
+    /// </summary>
+    public void SetData(SelectItemData data)
+    {
+        CurrData = data;
+        CostGold = data.IsCost ? data.itemPro.buildPay : 0;
+        Txt_SelectName.text = data.TypeName;
+        Txt_SelectTips.text = data.Tips;
+        UpdateUIEvent(null, null);
+    }
+
     IEnumerator SetStarPos()
     {
         yield return 0;

@@ -42,6 +42,17 @@ public partial class Item_Task_UICtrl : UI_ctrl
     }
 
     /// <summary>
+    /// Gives the item its quest: its key, and the count it asks for as the max value.
+    /// </summary>
+    public void SetData(quest data)
+    {
+        CurrData = data;
+        taskKey = data.id;
+        TaskMaxValue = data.questReqCount;
+        SetShowValue();
+    }
+
+    /// <summary>
     /// Stores the new current value and redraws at once; the max value is not touched, so callers
     /// only report progress.
     /// </summary>

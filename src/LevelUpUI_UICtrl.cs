@@ -22,6 +22,16 @@ public partial class LevelUpUI_UICtrl : UI_ctrl
     }
 
     /// <summary>
+    /// Gives the popup its level-up gold and shows it, once and ten times.
+    /// </summary>
+    public void SetData(double gold)
+    {
+        value = gold;
+        Txt_GetValue.text = value.ToString();
+        Txt_TenGetValue.text = (value * 10).ToString();
+    }
+
+    /// <summary>
     /// Grants the level-up gold and closes; ten times goes through a rewarded video.
     /// </summary>
     void GetGold(bool ten)

@@ -61,7 +61,8 @@ public class PopupTests : EngineTest
         foreach (string btn in new[] { "Btn_GetGold", "Btn_Cancel", "Btn_Close", "Btn_Receive", null })
         {
             var v = Show<LevelUpUI_UICtrl>(UIPrefab.LevelUpUI);
-            Set(v, "value", 7d);
+            v.SetData(7);
+            Assert.Equal("70", Text(v, "Txt_TenGetValue"));
             if (btn == null) Call(v, "GetGold", true); else Click(v, btn);
             Assert.True(v == null);
         }
@@ -80,7 +81,8 @@ public class PopupTests : EngineTest
         Click(v, "Star");
         EngineLoop.Frame();
         Assert.True(panel.activeSelf);
-        Set(v, "GetGold", 9d);
+        v.SetData(9);
+        Assert.Equal("9", Text(v, "Txt_GetValue"));
         Click(v, "Btn_GetReward");
         Assert.Equal(9d, Data.Money);
         Assert.True(v == null);

@@ -16,7 +16,7 @@ public class SmallViewTests : EngineTest
     public void ItemTask_ShowsCurrentOverMax()
     {
         Item_Task_UICtrl task = Show<Item_Task_UICtrl>(UIPrefab.Item_Task);
-        Set(task, "TaskMaxValue", 5);
+        task.SetData(new quest { id = "q1", questReqCount = 5 });
         task.UpdateData(3);
         Assert.Equal("3/5", Text(task, "Txt_TaskValue"));
     }
@@ -43,8 +43,7 @@ public class SmallViewTests : EngineTest
         Data.buffDatas.Add(new BuffData { BuffName = "Gold" });
         Data.buffDatas.Add(new BuffData { BuffName = "Speed" });
         Item_BuffBtn_UICtrl btn = UI.ShowUIView<Item_BuffBtn_UICtrl>(UIPrefab.Item_BuffBtn);
-        Set(btn, "BuffName", "Speed");
-        EngineLoop.Frame();
+        btn.SetData("Speed");
         Assert.Equal("2", Text(btn, "Txt_CanGet"));
         Assert.True(Find(btn.transform, "Img_GetBase").gameObject.activeSelf);
 
@@ -129,7 +128,8 @@ public class SmallViewTests : EngineTest
     public void SelectItem_EventClickRunsItsEvent_DelRefreshes_DestroyUnregisters()
     {
         Item_SelectItem_UICtrl item = Show<Item_SelectItem_UICtrl>(UIPrefab.Item_SelectItem);
-        Set(item, "CurrData", new SelectItemData { EventKey = UIEventConst.UIEvent_AddMan });
+        Data.Money = 80;
+        item.SetData(new SelectItemData { EventKey = UIEventConst.UIEvent_AddMan, IsCost = true, itemPro = new itemPro { buildPay = 50 } });
         Listen(UIEventConst.UIEvent_AddMan);
         UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_ChangeSelect);
         Click(item, "Btn_SelectItem");
@@ -138,8 +138,6 @@ public class SmallViewTests : EngineTest
         Set(item, "CurrProgress", 1);
         Set(item, "MaxProgress", 4);
         Set(item, "starCount", 2);
-        Set(item, "CostGold", 50.0);
-        Data.Money = 80;
         item.StartCoroutine(item.Del());
         EngineLoop.Frame();
         Assert.Equal(0.25f, Find(item.transform, "Img_StarProgress").GetComponent<Image>().fillAmount);
