@@ -1,6 +1,7 @@
 // Does the engine's part and no more: builds the scene objects the engine would load, with the
 // public fields the scene sets, then runs frames. Standard input stands in for touch:
-//   click <name>   clicks the Button of that name under an open view
+//   click <name>   clicks the Button of that name under the newest open view that has one, else
+//                  anywhere in the scene
 //   frames <n>     runs n frames
 //   show           prints the open views and their texts
 //   quit           ends (so does the end of input)
@@ -76,7 +77,10 @@ public static class Program
         switch (words[0])
         {
             case "click":
-                Button button = UnityEngine.Object.FindObjectsOfType<Button>().FirstOrDefault(b => b.name == words[1]);
+                List<UI_ctrl> views = UnitySingleton<UI_manager>.Instance.GetOpenViews();
+                views.Reverse();
+                Button button = views.SelectMany(v => v.GetComponentsInChildren<Button>())
+                    .Concat(UnityEngine.Object.FindObjectsOfType<Button>()).FirstOrDefault(b => b.name == words[1]);
                 if (button == null)
                 {
                     return "no button " + words[1] + "\n";

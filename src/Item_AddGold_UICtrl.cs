@@ -27,7 +27,7 @@ public class Item_AddGold_UICtrl : UI_ctrl {
 	/// Closes the text after its display time.
 	/// </summary>
 	IEnumerator Del(){
-		yield return 3.0f;
+		yield return new WaitForSeconds (3.0f);
 		Close ();
 	}
 }

@@ -11,24 +11,29 @@ public class Item_BoxReward_UICtrl : UI_ctrl {
 	private Text Txt_AddNum;
 	private Text Txt_AddType;
 
+	Vector3 startPos;
 	public override void Awake(){
 		base.Awake ();
 		InitComponent ();
+		startPos = Img_RewardIco.transform.localPosition;
 	}
 	Animation animation;
 	bool isGo;
 	Transform target;
 	/// <summary>
-	/// Each show, from the prefab or the pool, sends the reward on its way.
+	/// Each show, from the prefab or the pool, puts the icon back where it starts and sends the
+	/// reward on its way.
 	/// </summary>
 	void OnEnable(){
+		Img_RewardIco.transform.localPosition = startPos;
 		StartCoroutine (Go ());
 	}
 	/// <summary>
-	/// Moves the icon for 0.6 seconds; the gold display refreshes only after it arrives.
+	/// After a second's pause, moves the icon for 0.6 seconds; the gold display refreshes only
+	/// after it arrives.
 	/// </summary>
 	IEnumerator Go(){
-		yield return 1.0f;
+		yield return new WaitForSeconds (1.0f);
 		Tween tween = Img_RewardIco.transform.DOMove (UnitySingleton<UI_manager>.Instance.currGoldView.IcoTransform.position, 0.6f);
 		tween.OnComplete (() => {
 			Close ();

@@ -53,10 +53,10 @@ public partial class Item_EventBuff_UICtrl : UI_ctrl {
 		}
 	}
 	/// <summary>
-	/// Closes after the countdown ends.
+	/// Closes three seconds after the countdown ends.
 	/// </summary>
 	IEnumerator Del(){
-		yield return 3.0f;
+		yield return new WaitForSeconds (3.0f);
 		Close ();
 	}
 }

@@ -83,6 +83,7 @@ public partial class SpecialEventUI_UICtrl : UI_ctrl
     void GetReward(int times)
     {
         UnitySingleton<ConfigMgr>.Instance._gdata.Money += RewardValue * times;
+        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_UpdateGoldView);
         PlayAudio("Gold");
         CloseUI();
     }

@@ -142,7 +142,9 @@ public partial class UI_manager : UnitySingleton<UI_manager>{
     public List<UI_ctrl> GetOpenViews()
     {
         DropView(null);
-        return new List<UI_ctrl>(m_UIDic.Values);
+        List<int> keys = new List<int>(m_UIDic.Keys);
+        keys.Sort();
+        return keys.ConvertAll(key => m_UIDic[key]);
     }
 
     /// <summary>

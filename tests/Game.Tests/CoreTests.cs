@@ -22,6 +22,12 @@ public class CoreTests : EngineTest
         Assert.True(UnitySingleton<ConfigMgr>.Instance.isNew);
         Assert.Equal(0, Data.Money);
         Assert.Equal(new Vector3(10, 5, 10), UnitySingleton<UI_manager>.Instance.GetFreeBox(1)[2]);
+        UnitySingleton<Assetsmgr>.Instance.OffGold = 5;
+        UnitySingleton<UI_manager>.Instance.ShowUIView(UIPrefab.OfflineRawardUI);
+        Program.Command("frames 1");
+        Program.Command("click Btn_Cancel");
+        Assert.Equal(5, Data.Money);
+        Assert.Same(main, Assert.Single(UnitySingleton<UI_manager>.Instance.GetOpenViews()));
     }
 
     [Fact]

@@ -33,6 +33,7 @@ public class EventBossShopTests : EngineTest
         Assert.Equal(floor ? 2 : 1, data.eventType);
         Click(ui, button);
         Assert.Equal(data.eventRewCount * (ad ? data.btn2RewX : 1), Data.Money);
+        Assert.Equal(Data.Money.ToString(), Find(main.transform, "Txt_Gold").GetComponent<Text>().text);
         Assert.True(ui == null);
         Assert.Equal(new[] { UIEventConst.UIEvent_SpecialLeaveQueue }, events);
     }

@@ -32,6 +32,9 @@ public class SmallViewTests : EngineTest
         Assert.True(buff.gameObject.activeSelf);
         EngineLoop.Run(1.6f);
         Assert.Equal(0f, data.SurplusTime);
+        EngineLoop.Run(2.8f);
+        Assert.True(buff.gameObject.activeSelf);
+        EngineLoop.Run(0.4f);
         Assert.False(buff.gameObject.activeSelf);
         Assert.Same(buff, UI.ShowUIView(UIPrefab.Item_EventBuff));
     }
@@ -76,7 +79,7 @@ public class SmallViewTests : EngineTest
 
     [Theory]
     [InlineData("Item_Tips", 2f)]
-    [InlineData("Item_AddGold", 0f)]
+    [InlineData("Item_AddGold", 3f)]
     [InlineData("Item_AddGetGold", 3f)]
     [InlineData("Item_CompleteTask", 2.2f)]
     [InlineData("Item_InsertEvent", 2.1f)]
@@ -115,13 +118,18 @@ public class SmallViewTests : EngineTest
         UI.currGoldView = main;
         main.IcoTransform.position = new Vector3(100, 200, 0);
         Listen(UIEventConst.UIEvent_UpdateGoldView);
-        Item_BoxReward_UICtrl reward = UI.ShowUIView<Item_BoxReward_UICtrl>(UIPrefab.Item_BoxReward);
-        EngineLoop.Run(0.4f);
-        Assert.Empty(events);
-        EngineLoop.Run(0.4f);
-        Assert.Equal(new Vector3(100, 200, 0), Find(reward.transform, "Img_RewardIco").position);
-        Assert.False(reward.gameObject.activeSelf);
-        Assert.Equal(new[] { UIEventConst.UIEvent_UpdateGoldView }, events);
+        for (int show = 1; show <= 2; show++)
+        {
+            Item_BoxReward_UICtrl reward = UI.ShowUIView<Item_BoxReward_UICtrl>(UIPrefab.Item_BoxReward);
+            Transform icon = Find(reward.transform, "Img_RewardIco");
+            EngineLoop.Run(0.9f);
+            Assert.Equal(show - 1, events.Count);
+            Assert.Equal(Vector3.zero, icon.localPosition);
+            EngineLoop.Run(0.8f);
+            Assert.Equal(new Vector3(100, 200, 0), icon.position);
+            Assert.False(reward.gameObject.activeSelf);
+            Assert.Equal(show, events.Count);
+        }
     }
 
     [Fact]
