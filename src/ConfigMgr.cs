@@ -73,20 +73,11 @@ public class ConfigMgr : UnitySingleton<ConfigMgr>
     public override void Awake()
     {
         base.Awake();
-        _FDdrones = GameConfigDataBase.LoadData<FDdrones>();
-        _FDstudent = GameConfigDataBase.LoadData<FDstudent>();
-        _itemPay = GameConfigDataBase.LoadData<itemPay>();
         _itemPro = GameConfigDataBase.LoadData<itemPro>();
         _projectPay = GameConfigDataBase.LoadData<projectPay>();
         _projectPro = GameConfigDataBase.LoadData<projectPro>();
-        _teacher = GameConfigDataBase.LoadData<teacher>();
-        _quest = GameConfigDataBase.LoadData<quest>();
-        _language = GameConfigDataBase.LoadData<language>();
         _gameEvent = GameConfigDataBase.LoadData<gameEvent>();
         _floor = GameConfigDataBase.LoadData<floor>();
-        _babayy = GameConfigDataBase.LoadData<babayy>();
-        _recruitTeacher = GameConfigDataBase.LoadData<recruitTeacher>();
-        _playerLevel = GameConfigDataBase.LoadData<playerLevel>();
         _goodsShop = GameConfigDataBase.LoadData<goodsShop>();
         skinLst = _goodsShop.FindAll(g => g.goodsType == 1);
         FragmentsLst = _goodsShop.FindAll(g => g.goodsType == 2);
@@ -94,13 +85,8 @@ public class ConfigMgr : UnitySingleton<ConfigMgr>
         {
             ResearchDataDic[pro.id] = pro;
         }
-        foreach (language lan in _language)
-        {
-            languageDic[lan.id] = lan.zn;
-        }
         _gdata = NewGame();
         isNew = true;
-        mIsDataInited = true;
     }
 
     /// <summary>

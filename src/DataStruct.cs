@@ -196,34 +196,26 @@ public class DSkinData
 [Serializable]
 public class DStudent
 {
-    public string id;
     public int floor;//所在楼层
 }
 
 [Serializable]
 public class DItem
 {
-    public string id;
     public int Level;
 }
 
 [Serializable]
 public class DBuild
 {
-    public string id;
-    public int Level;
 }
 
 [Serializable]
 public class DQuest
 {
-    public string id;
-    public int CurrValue;
 }
 
 [Serializable]
 public class ItemKey
 {
-    public int itemGoldType;
-    public int itemLevel;
 }

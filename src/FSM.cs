@@ -11,8 +11,6 @@ namespace PRIBEVAN
         private Dictionary<string, object> m_DataDic = new Dictionary<string, object>();
         private FSMState<T> m_CurrState;
 
-        public T Owner { get; private set; }
-
         public sbyte CurrStateID { get; private set; }
 
         /// <summary>
@@ -20,7 +18,6 @@ namespace PRIBEVAN
         /// </summary>
         public FSM(T owner, sbyte[] ids, FSMState<T>[] states)
         {
-            Owner = owner;
             for (int i = 0; i < states.Length; i++)
             {
                 states[i].CurrFSM = this;
@@ -86,16 +83,6 @@ namespace PRIBEVAN
             {
                 m_CurrState.OnUpdate();
             }
-        }
-
-        public void OnDestroy()
-        {
-            foreach (FSMState<T> state in m_StateDic.Values)
-            {
-                state.OnDestroy();
-            }
-            m_StateDic.Clear();
-            m_DataDic.Clear();
         }
     }
 }

@@ -1,7 +1,7 @@
 namespace PRIBEVAN
 {
     /// <summary>
-    /// One state of an FSM; CurrFSM is its machine and CurrFSM.Owner the machine's owner.
+    /// One state of an FSM; CurrFSM is its machine.
     /// </summary>
     public class FSMState<T>
     {

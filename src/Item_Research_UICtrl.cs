@@ -34,11 +34,9 @@ public partial class Item_Research_UICtrl : UI_ctrl {
 		InitComponent ();
 		Btn_UpLevel.onClick.AddListener (OnClickButton);
 		UnitySingleton<EventMgr>.Instance.AddListener (UIEventConst.UIEvent_UpdateResearchItem, OnUpdateShow);
-		UnitySingleton<EventMgr>.Instance.AddListener (UIEventConst.UIEvent_AddGold, OnClickSelect);
 	}
 	void OnDestroy(){
 		UnitySingleton<EventMgr>.Instance.RemoveListener (UIEventConst.UIEvent_UpdateResearchItem, OnUpdateShow);
-		UnitySingleton<EventMgr>.Instance.RemoveListener (UIEventConst.UIEvent_AddGold, OnClickSelect);
 	}
 	/// <summary>
 	/// Gives the row its research entry and shows it.

@@ -45,13 +45,11 @@ public partial class Item_SelectItem_UICtrl : UI_ctrl
         base.Awake();
         InitComponent();
         Btn_SelectItem.onClick.AddListener(OnClickButton);
-        UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_ChangeSelect, OnClickSelect);
         UnitySingleton<EventMgr>.Instance.AddListener(UIEventConst.UIEvent_UpdateSelectItem, UpdateUIEvent);
     }
 
     void OnDestroy()
     {
-        UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_ChangeSelect, OnClickSelect);
         UnitySingleton<EventMgr>.Instance.RemoveListener(UIEventConst.UIEvent_UpdateSelectItem, UpdateUIEvent);
     }
 

@@ -1,6 +1,4 @@
 public enum PRIBEVANLanguage
 {
     Chinese,
-    English,
-    ChineseTraditional,
 }

@@ -1,7 +1,3 @@
 public enum QuestState
 {
-    None,
-    Start,
-    Doing,
-    Over,
 }

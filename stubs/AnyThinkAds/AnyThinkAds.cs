@@ -7,7 +7,6 @@ namespace AnyThinkAds.Api
 {
     public class ATCallbackInfo
     {
-        public string adunit_id;
     }
 
     public interface ATRewardedVideoListener
@@ -94,7 +93,7 @@ namespace AnyThinkAds.Api
             }
             if (listener == null)
                 return;
-            ATCallbackInfo info = new ATCallbackInfo { adunit_id = placementId };
+            ATCallbackInfo info = new ATCallbackInfo();
             listener.onRewardedVideoAdPlayStart(placementId, info);
             listener.onRewardedVideoAdPlayEnd(placementId, info);
             listener.onReward(placementId, info);

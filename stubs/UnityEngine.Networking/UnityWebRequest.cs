@@ -1,5 +1,5 @@
 // Stand-in for Unity's web requests (UnityEngine.Networking): only the members the game calls.
-// There is no network here: a sent request is printed and answered 200.
+// There is no network here: a sent request is printed.
 namespace UnityEngine.Networking
 {
     public class UnityWebRequest
@@ -8,7 +8,6 @@ namespace UnityEngine.Networking
 
         public string url { get; private set; }
         public string method { get; private set; }
-        public long responseCode { get; private set; }
 
         public static UnityWebRequest Post(string uri, string postData)
         {
@@ -18,16 +17,12 @@ namespace UnityEngine.Networking
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             Debug.Log("UnityWebRequest " + method + " " + url + " " + m_Body);
-            responseCode = 200;
-            return new UnityWebRequestAsyncOperation { webRequest = this };
+            return new UnityWebRequestAsyncOperation();
         }
     }
 
     // Already done when returned.
     public class UnityWebRequestAsyncOperation
     {
-        public UnityWebRequest webRequest { get; internal set; }
-
-        public bool isDone { get { return true; } }
     }
 }

@@ -22,8 +22,6 @@ namespace UnityEngine.UI
     {
         private float m_FillAmount = 1f;
 
-        public Sprite sprite { get; set; }
-
         // The engine keeps the fill between 0 and 1.
         public float fillAmount
         {

@@ -14,7 +14,6 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
-        static readonly List<KeyValuePair<float, Action>> timers = new List<KeyValuePair<float, Action>>();
 
         /// <summary>Destroys every object and clears time, coroutines, tweens and preferences.</summary>
         public static void Reset()
@@ -25,7 +24,6 @@ namespace UnityEngine
                 foreach (GameObject go in objects.ToArray()) go.DestroyNow();
             behaviours.Clear();
             coroutines.Clear();
-            timers.Clear();
             DG.Tweening.DOTween.Clear();
             PlayerPrefs.DeleteAll();
             Time.time = 0f;
@@ -49,12 +47,6 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in Live()) SendMessage(mb, "Update");
             StepCoroutines(false);
             DG.Tweening.DOTween.Step(dt);
-            foreach (KeyValuePair<float, Action> timer in timers.ToArray())
-            {
-                if (timer.Key > Time.time) continue;
-                timers.Remove(timer);
-                timer.Value();
-            }
             StepCoroutines(true);
             coroutines.RemoveAll(c => c.done);
             behaviours.RemoveAll(b => b.destroyed);
@@ -85,11 +77,6 @@ namespace UnityEngine
                 if (co.owner == null || !co.owner.gameObject.activeInHierarchy) { co.done = true; continue; }
                 if (co.Ready(endOfFrame)) co.Step();
             }
-        }
-
-        internal static void DestroyLater(Object obj, float t)
-        {
-            timers.Add(new KeyValuePair<float, Action>(Time.time + t, () => Object.Destroy(obj)));
         }
 
         internal static void SendMessage(MonoBehaviour mb, string method)

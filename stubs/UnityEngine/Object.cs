@@ -34,12 +34,9 @@ namespace UnityEngine
 
         public override string ToString() { return name; }
 
-        public static void Destroy(Object obj) { Destroy(obj, 0f); }
-
-        public static void Destroy(Object obj, float t)
+        public static void Destroy(Object obj)
         {
             if (obj == null) return;
-            if (t > 0f) { EngineLoop.DestroyLater(obj, t); return; }
             GameObject go = obj as GameObject;
             if (go != null) { go.DestroyNow(); return; }
             Component c = obj as Component;

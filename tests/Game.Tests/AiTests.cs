@@ -101,12 +101,11 @@ public class AiTests : EngineTest
         Assert.True(teacher.IsTarget && build.IsFire);
         Assert.Equal(3, floor.TargetList.Count);
 
-        Ai.AddReception(1, Vector3.one);
-        Assert.Equal(Vector3.one, Get(floor, "reception"));
+        Ai.AddReception(1, new Vector3(1, 1, 1));
+        Assert.Equal(new Vector3(1, 1, 1), Get(floor, "reception"));
         Inflationary item = new GameObject("Item").AddComponent<Inflationary>();
         Ai.AddLearnInflationary(1, item);
         Assert.Contains(item, (List<Inflationary>)Get(floor, "LearnList"));
-        Ai.SetStudentSpeed(1);
 
         Ai.DeleteFloor(1);
         Assert.NotSame(floor, Ai.GetFloor(1));
@@ -151,8 +150,9 @@ public class AiTests : EngineTest
     [Fact]
     public void CurrStudentListKeepsTheFloor()
     {
-        Data.getCurMap().StudentList.Add(new DStudent { id = "a", floor = 1 });
-        Data.getCurMap().StudentList.Add(new DStudent { id = "b", floor = 2 });
-        Assert.Equal("b", Assert.Single(DataMgr.Instance.GetCurrStudentList(2)).id);
+        DStudent second = new DStudent { floor = 2 };
+        Data.getCurMap().StudentList.Add(new DStudent { floor = 1 });
+        Data.getCurMap().StudentList.Add(second);
+        Assert.Same(second, Assert.Single(DataMgr.Instance.GetCurrStudentList(2)));
     }
 }

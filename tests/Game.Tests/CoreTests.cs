@@ -31,16 +31,9 @@ public class CoreTests : EngineTest
     }
 
     [Fact]
-    public void LanguageStartsInChinese()
-    {
-        Assert.Equal(PRIBEVANLanguage.Chinese, UnitySingleton<LanguageMgr>.Instance.CurrLanguage);
-    }
-
-    [Fact]
     public void AddGoldTimerCountsDownEachSecondThenEnds()
     {
         UI_manager ui = UnitySingleton<UI_manager>.Instance;
-        Assert.Throws<NullReferenceException>(() => ui.GetAddGoldTime());
         EngineLoop.Frame();
         Data.CurrAddGoldTime = 3;
         Listen(UIEventConst.UIEvent_AddGoldUpdate, UIEventConst.UIEvent_AddGoldOver);

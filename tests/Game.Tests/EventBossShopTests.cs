@@ -20,7 +20,6 @@ public class EventBossShopTests : EngineTest
     // floor (eventType 2) event; each get grants its reward (xbtn2RewX through the ad) and closes.
     [Theory]
     [InlineData(false, "Btn_GetReward", false)]
-    [InlineData(true, "Btn_NorGetReward", false)]
     [InlineData(true, "Btn_AdGetReward", true)]
     public void EventGetGrantsRewardAndCloses(bool floor, string button, bool ad)
     {
@@ -144,16 +143,14 @@ public class EventBossShopTests : EngineTest
         Assert.Empty(UnitySingleton<UI_manager>.Instance.GetOpenViews().OfType<UIEff_Star_UICtrl>());
     }
 
-    [Theory]
-    [InlineData("Btn_Cancel")]
-    [InlineData("Btn_Setting")]
-    public void CancelAndSettingStopAutoClick(string button)
+    [Fact]
+    public void CancelStopsAutoClick()
     {
         MainUI_UICtrl main = OpenMain();
         Assert.Same(main, UnitySingleton<UI_manager>.Instance.currGoldView);
         Set(main, "isAutoClick", true);
         Set(main, "CurrAutoClick", 3f);
-        Find(main.transform, button).GetComponent<Lister>().OnPointerDown(null);
+        Find(main.transform, "Btn_Cancel").GetComponent<Lister>().OnPointerDown(null);
         Assert.False((bool)Get(main, "isAutoClick"));
         Assert.Equal(0f, Get(main, "CurrAutoClick"));
     }

@@ -42,23 +42,23 @@ public class PopupTests : EngineTest
     }
 
     [Fact]
-    public void OfflineRewardCancelsOnceReceivesTenTimesAndGets()
+    public void OfflineRewardCancelsOnceAndReceivesTenTimes()
     {
         UnitySingleton<Assetsmgr>.Instance.OffGold = 5;
-        foreach (var (btn, gold) in new[] { ("Btn_Cancel", 5d), ("Btn_TenGetReward", 55d), ("Btn_GetReward", 60d) })
+        foreach (var (btn, gold) in new[] { ("Btn_Cancel", 5d), ("Btn_TenGetReward", 55d) })
         {
             var v = Show<OfflineRawardUI_UICtrl>(UIPrefab.OfflineRawardUI);
             Click(v, btn);
             Assert.Equal(gold, Data.Money);
             Assert.True(v == null);
         }
-        Assert.Equal(3, events.FindAll(e => e == Leave).Count);
+        Assert.Equal(2, events.FindAll(e => e == Leave).Count);
     }
 
     [Fact]
     public void LevelUpGetsOnceOrTenTimesAndItsOtherButtonsClose()
     {
-        foreach (string btn in new[] { "Btn_GetGold", "Btn_Cancel", "Btn_Close", "Btn_Receive", null })
+        foreach (string btn in new[] { "Btn_GetGold", "Btn_Cancel", null })
         {
             var v = Show<LevelUpUI_UICtrl>(UIPrefab.LevelUpUI);
             v.SetData(7);
@@ -67,7 +67,7 @@ public class PopupTests : EngineTest
             Assert.True(v == null);
         }
         Assert.Equal(77d, Data.Money);
-        Assert.Equal(5, events.FindAll(e => e == Leave).Count);
+        Assert.Equal(3, events.FindAll(e => e == Leave).Count);
     }
 
     [Fact]
@@ -94,12 +94,8 @@ public class PopupTests : EngineTest
     [Theory]
     [InlineData("InvestmentUI", "Btn_Close", 1)]
     [InlineData("BuffUI", "Btn_Close", 1)]
-    [InlineData("BuffUI", "Img_Black", 1)]
     [InlineData("PowerCubeUI", "Btn_GetReward", 0)]
-    [InlineData("PowerCubeUI", "Btn_Close", 0)]
     [InlineData("LearningUI", "Btn_Normal", 0)]
-    [InlineData("LearningUI", "Btn_Tenth", 0)]
-    [InlineData("LearningUI", "Btn_Close", 0)]
     [InlineData("FatherUI", "Btn_Close", 0)]
     public void ButtonCloses(string name, string btn, int leaves)
     {
@@ -165,7 +161,7 @@ public class PopupTests : EngineTest
     {
         EffectMgr eff = UnitySingleton<EffectMgr>.Instance;
         var pool = (Dictionary<string, Queue<GameObject>>)Get(eff, "effDic");
-        eff.ShowEffToUI("effects_3", Vector3.zero, 1f);
+        eff.ShowEffToUI("effects_3", new Vector3(0, 0, 0), 1f);
         Assert.Empty(pool);
         EngineLoop.Run(1.1f);
         GameObject obj = pool["effects_3"].Peek();

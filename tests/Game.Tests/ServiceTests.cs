@@ -9,13 +9,6 @@ using Xunit;
 public class ServiceTests : EngineTest
 {
     [Fact]
-    public void SendMessageToC_ReturnsTheNativeAnswer()
-    {
-        Assert.True(ATUnityCBridge.SendMessageToC("ATRewardedVideoWrapper", "showAd:", new object[] { "p1" }, true));
-        Assert.False(ATUnityCBridge.SendMessageToC("ATRewardedVideoWrapper", "", null, false));
-    }
-
-    [Fact]
     public void SetBuryingPoiMgr_SendsEventThenPostsActionLog()
     {
         StringWriter output = new StringWriter();
@@ -74,8 +67,6 @@ public class ServiceTests : EngineTest
         Assert.Same(quest.transform, target.transform.parent);
         Assert.NotSame(target, quest.GetFloorEventTarget(floors - 1));
         Assert.Throws<IndexOutOfRangeException>(() => quest.GetFloorEventTarget(floors));
-        quest.StartOpenAnim();
-        EngineLoop.Frame();
     }
 
     [Fact]

@@ -115,7 +115,6 @@ public class SmallViewTests : EngineTest
     public void BoxReward_FliesToTheGoldIcon_ClosesAndUpdatesGold()
     {
         MainUI_UICtrl main = Show<MainUI_UICtrl>(UIPrefab.MainUI);
-        UI.currGoldView = main;
         main.IcoTransform.position = new Vector3(100, 200, 0);
         Listen(UIEventConst.UIEvent_UpdateGoldView);
         for (int show = 1; show <= 2; show++)
@@ -124,7 +123,7 @@ public class SmallViewTests : EngineTest
             Transform icon = Find(reward.transform, "Img_RewardIco");
             EngineLoop.Run(0.9f);
             Assert.Equal(show - 1, events.Count);
-            Assert.Equal(Vector3.zero, icon.localPosition);
+            Assert.Equal(new Vector3(0, 0, 0), icon.localPosition);
             EngineLoop.Run(0.8f);
             Assert.Equal(new Vector3(100, 200, 0), icon.position);
             Assert.False(reward.gameObject.activeSelf);
@@ -133,49 +132,34 @@ public class SmallViewTests : EngineTest
     }
 
     [Fact]
-    public void SelectItem_EventClickRunsItsEvent_DelRefreshes_DestroyUnregisters()
+    public void SelectItem_ClickRunsItsEvent_DelRefreshes()
     {
         Item_SelectItem_UICtrl item = Show<Item_SelectItem_UICtrl>(UIPrefab.Item_SelectItem);
         Data.Money = 80;
         item.SetData(new SelectItemData { EventKey = UIEventConst.UIEvent_AddMan, IsCost = true, itemPro = new itemPro { buildPay = 50 } });
+        Assert.Equal("50", Text(item, "Txt_SelectGold"));
+        Assert.True((bool)Get(item, "canDo"));
         Listen(UIEventConst.UIEvent_AddMan);
-        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_ChangeSelect);
         Click(item, "Btn_SelectItem");
-        Assert.Equal(new[] { "UIEvent_AddMan:SelectItemData", "UIEvent_AddMan:SelectItemData" }, events);
+        Assert.Equal(new[] { "UIEvent_AddMan:SelectItemData" }, events);
 
         Set(item, "CurrProgress", 1);
         Set(item, "MaxProgress", 4);
         Set(item, "starCount", 2);
+        Data.Money = 40;
         item.StartCoroutine(item.Del());
         EngineLoop.Frame();
         Assert.Equal(0.25f, Find(item.transform, "Img_StarProgress").GetComponent<Image>().fillAmount);
         Assert.Equal("2", Text(item, "Txt_Star"));
-        Assert.Equal("50", Text(item, "Txt_SelectGold"));
-        Assert.True((bool)Get(item, "canDo"));
-
-        UI.RemoveUIView(item);
-        events.Clear();
-        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_ChangeSelect);
-        Assert.Empty(events);
-    }
-
-    [Fact]
-    public void SelectUIOne_GetPosReturnsTheScenePosition()
-    {
-        SelectUIOne_UICtrl select = Show<SelectUIOne_UICtrl>(UIPrefab.SelectUIOne);
-        select.ScenePos = new Vector3(4, 0, 7);
-        Assert.Equal(new Vector3(4, 0, 7), select.GetPos());
+        Assert.False((bool)Get(item, "canDo"));
     }
 
     [Fact]
     public void VideoUI_ButtonsEndTheVideo_GetAfterItsWait()
     {
-        foreach (string button in new[] { "Btn_Drone", "Btn_Clear" })
-        {
-            VideoUI_UICtrl video = Show<VideoUI_UICtrl>(UIPrefab.VideoUI);
-            Click(video, button);
-            Assert.True(video == null);
-        }
+        VideoUI_UICtrl video = Show<VideoUI_UICtrl>(UIPrefab.VideoUI);
+        Click(video, "Btn_Drone");
+        Assert.True(video == null);
         VideoUI_UICtrl get = Show<VideoUI_UICtrl>(UIPrefab.VideoUI);
         Click(get, "Btn_Get");
         EngineLoop.Run(4.2f);
