@@ -60,18 +60,19 @@ public class ChangeSceneUI_UICtrl : UI_ctrl {
 	/// </summary>
 	bool CanTouch = true;
 	/// <summary>
-	/// Coroutine that sets startMove once its wait has passed, which starts the list movement.
+	/// Coroutine that sets startMove once Del's wait and then three more seconds have passed,
+	/// which starts the list movement.
 	/// </summary>
 	IEnumerator SetPos(){
-		Del ();
-		yield return 3;
+		yield return StartCoroutine (Del ());
+		yield return new WaitForSeconds (3);
 		startMove = true;
 
 	}
 
 	bool startMove;
 	IEnumerator Del(){
-		yield return 2.5f;
+		yield return new WaitForSeconds (2.5f);
 	}
 
 	/// <summary>
