@@ -11,10 +11,10 @@ public partial class FloorAi : MonoBehaviour
     private int MaxQueueNum;//最大排队数
     private List<StudentAi> StudentList;//每一层的学生
     private List<VipAi > VipStudentList;//每一层的Vip(男)
-    private List<VipAi_1> VipStudentList_1;//每一层的Vip(女)
+    private List<VipFemaleAi> VipFemaleStudentList;//每一层的Vip(女)
     private List<StudentAi> StudentActList;//每一层的学生活动队列
     private List<VipAi> VipStudentActList;//每一层的VipMale活动队列
-    private List<VipAi_1> VipStudentActList_1;//每一层的VipFemale活动队列
+    private List<VipFemaleAi> VipFemaleStudentActList;//每一层的VipFemale活动队列
     public List<TeacherAi> TeacherActList;//每一层的Teacher活动队列
     public List<MapCreator> BuildList;//每一层的建筑物
     public bool is_have_plane = false;
@@ -37,10 +37,10 @@ public partial class FloorAi : MonoBehaviour
     {
         StudentList = new List<StudentAi>();
         VipStudentList = new List<VipAi>();
-        VipStudentList_1 = new List<VipAi_1>();
+        VipFemaleStudentList = new List<VipFemaleAi>();
         StudentActList = new List<StudentAi>();
         VipStudentActList = new List<VipAi>();
-        VipStudentActList_1 = new List<VipAi_1>();
+        VipFemaleStudentActList = new List<VipFemaleAi>();
         TeacherActList = new List<TeacherAi>();
         BuildList = new List<MapCreator>();
         TargetList = new List<GameObject>();
@@ -112,10 +112,10 @@ public partial class FloorAi : MonoBehaviour
     {
         GameObject vip = new GameObject("Vip");
         vip.transform.position = VipStartPoint.position;
-        if (VipStudentList.Count <= VipStudentList_1.Count)
+        if (VipStudentList.Count <= VipFemaleStudentList.Count)
             VipStudentList.Add(vip.AddComponent<VipAi>());
         else
-            VipStudentList_1.Add(vip.AddComponent<VipAi_1>());
+            VipFemaleStudentList.Add(vip.AddComponent<VipFemaleAi>());
     }
     /// <summary>
     /// Only the latest animator is kept; a second call replaces the first.
@@ -140,9 +140,9 @@ public partial class FloorAi : MonoBehaviour
     {
         VipStudentActList.Add(Ai);
     }
-    public void AddAction(VipAi_1 Ai)
+    public void AddAction(VipFemaleAi Ai)
     {
-        VipStudentActList_1.Add(Ai);
+        VipFemaleStudentActList.Add(Ai);
     }
     /// <summary>
     /// Empty body: calling it changes no speed.

@@ -137,7 +137,7 @@ public class AiTests : EngineTest
         floor.VipStartPoint.position = new Vector3(5, 0, 0);
         Ai.CreateVipAi(2);
         List<VipAi> men = (List<VipAi>)Get(floor, "VipStudentList");
-        List<VipAi_1> women = (List<VipAi_1>)Get(floor, "VipStudentList_1");
+        List<VipFemaleAi> women = (List<VipFemaleAi>)Get(floor, "VipFemaleStudentList");
         Assert.Single(men);
         EngineLoop.Frames(60);
         Assert.Empty(women);

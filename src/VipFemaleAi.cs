@@ -1,6 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
-public class VipAi_1 : MonoBehaviour
+public class VipFemaleAi : MonoBehaviour
 {
     public int State = 0;
     private int Floor = 0;
