@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Job 10: the small views and the pooled items.</summary>
+/// <summary>The small views and the pooled items.</summary>
 public class SmallViewTests : EngineTest
 {
     static UI_manager UI { get { return UnitySingleton<UI_manager>.Instance; } }
