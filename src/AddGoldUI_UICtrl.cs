@@ -85,7 +85,7 @@ public partial class AddGoldUI_UICtrl : UI_ctrl {
 	/// </summary>
 	void OnDestroy(){
 		UnitySingleton<EventMgr>.Instance.RemoveListener (UIEventConst.UIEvent_AddGoldOver, AddGoldOver);
-		UnitySingleton<EventMgr>.Instance.Emit("UIEvent_SpecialLeaveQueue");
+		UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_SpecialLeaveQueue);
 	}
 	void OnClickGetReward(){
 		GetReward ();

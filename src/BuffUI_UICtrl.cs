@@ -41,7 +41,7 @@ public class BuffUI_UICtrl : UI_ctrl {
 	/// Tells the special popup queue this popup has left, so the next one can open.
 	/// </summary>
 	void OnDestroy(){
-		UnitySingleton<EventMgr>.Instance.Emit("UIEvent_SpecialLeaveQueue");
+		UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_SpecialLeaveQueue);
 	}
 	void OnClickClose(){
 		UnitySingleton<SoundMgr>.Instance.play_one_shot ("Sounds/UIOnClick.mp3",false);

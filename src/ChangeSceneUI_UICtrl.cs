@@ -98,6 +98,6 @@ public class ChangeSceneUI_UICtrl : UI_ctrl {
 	/// Lets the special popup queue continue once this popup is destroyed.
 	/// </summary>
 	void OnDestroy(){
-		UnitySingleton<EventMgr>.Instance.Emit("UIEvent_SpecialLeaveQueue");
+		UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_SpecialLeaveQueue);
 	}
 }

@@ -30,6 +30,6 @@ public class InvestmentUI_UICtrl : UI_ctrl {
 	/// Lets the special popup queue continue.
 	/// </summary>
 	void OnDestroy(){
-		UnitySingleton<EventMgr>.Instance.Emit("UIEvent_SpecialLeaveQueue");
+		UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_SpecialLeaveQueue);
 	}
 }

@@ -58,7 +58,7 @@ public partial class LevelUpUI_UICtrl : UI_ctrl
     /// </summary>
     private void OnDestroy()
     {
-        UnitySingleton<EventMgr>.Instance.Emit("UIEvent_SpecialLeaveQueue", null);
+        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_SpecialLeaveQueue, null);
     }
 
     void OnClickCancelBtn()

@@ -43,7 +43,7 @@ public partial class ShowBossUI_UICtrl : UI_ctrl
     {
         // Every exit from this popup, whichever button closed it, tells listeners that the
         // special-event queue can move on.
-        UnitySingleton<EventMgr>.Instance.Emit("UIEvent_SpecialLeaveQueue", null);
+        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_SpecialLeaveQueue, null);
     }
 
     /// <summary>

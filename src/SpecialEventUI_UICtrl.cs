@@ -97,7 +97,7 @@ public partial class SpecialEventUI_UICtrl : UI_ctrl
     void SendEvent()
     {
         // This asks listeners to stop the controlled role while the event popup is open.
-        UnitySingleton<EventMgr>.Instance.Emit("UIEvent_CtrlRoleStop",null);
+        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_CtrlRoleStop,null);
     }
 
 
@@ -107,7 +107,7 @@ public partial class SpecialEventUI_UICtrl : UI_ctrl
     {
         // Like the other popups, this frees the special-event queue when the object is destroyed,
         // whatever the close path was.
-        UnitySingleton<EventMgr>.Instance.Emit("UIEvent_SpecialLeaveQueue", null);
+        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_SpecialLeaveQueue, null);
     }
 
     void OnFightClose()

@@ -42,7 +42,7 @@ public class TreasureBoxUI_UICtrl : UI_ctrl
     /// </summary>
     void SendEvent()
     {
-        UnitySingleton<EventMgr>.Instance.Emit("UIEvent_CtrlRoleStop", null);
+        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_CtrlRoleStop, null);
     }
 
     IEnumerator PlayAnim()
@@ -55,6 +55,6 @@ public class TreasureBoxUI_UICtrl : UI_ctrl
     {
         // Destroying the box screen frees the special-event queue so the next queued popup can
         // show.
-        UnitySingleton<EventMgr>.Instance.Emit("UIEvent_SpecialLeaveQueue", null);
+        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_SpecialLeaveQueue, null);
     }
 }

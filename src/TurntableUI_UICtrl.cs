@@ -51,7 +51,7 @@ public class TurntableUI_UICtrl : UI_ctrl
     }
     void OnDestroy()
     {
-        UnitySingleton<EventMgr>.Instance.Emit("UIEvent_SpecialLeaveQueue", null);
+        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_SpecialLeaveQueue, null);
     }
 
     /// <summary>
@@ -61,7 +61,7 @@ public class TurntableUI_UICtrl : UI_ctrl
     void CloseUI()
     {
         UnitySingleton<UI_manager>.Instance.RemoveUIView(this);
-        UnitySingleton<EventMgr>.Instance.Emit("UIEvent_CheckShowCanGet", null);
+        UnitySingleton<EventMgr>.Instance.Emit(UIEventConst.UIEvent_CheckShowCanGet, null);
     }
 
     /// <summary>
