@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine.Events;
-using DG.Tweening;
 
 
 public partial class FloorAi : MonoBehaviour

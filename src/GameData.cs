@@ -1,5 +1,4 @@
 using UnityEngine;
-using StpSDK;
 
 public class GameData : UnitySingleton<GameData>
 {

@@ -1,9 +1,7 @@
 using UnityEngine;
-using TablePlus;
 using DG.Tweening;
 using System.Xml.Schema;
 using DG.Tweening.Plugins.Options;
-using DG.Tweening;
 public partial class MapCreator : MonoBehaviour
 {
 

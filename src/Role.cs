@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.AI;
 using System.Collections;
-using TablePlus;
 using UnityEngine.EventSystems;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using PRIBEVAN;
 using UnityEngine;
-using RalviNo;
 
 /// <summary>
 /// Shared base for guard states; each override only forwards to FSMState.

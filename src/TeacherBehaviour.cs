@@ -1,9 +1,7 @@
 using UnityEngine;
-using TablePlus;
 using UnityEngine.SceneManagement;
 using DG.Tweening;
 
-using DG.Tweening;
 
 
 public class Teacher : MonoBehaviour

@@ -1,9 +1,6 @@
 // Stand-in for outside libraries whose namespaces the game's files name but use no type from: empty declarations.
 namespace Pathfinding { }
-namespace StpSDK { }
-namespace TablePlus { }
 namespace BitBenderGames { }
-namespace RalviNo { }
 namespace DG.Tweening.Plugins.Options { }
 namespace BehaviorDesigner.Runtime.Tasks.Unity.UnityCharacterController { }
 namespace BehaviorDesigner.Runtime.Tasks.Unity.UnityProjectSettings { }
