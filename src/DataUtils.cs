@@ -25,8 +25,7 @@ public class DataUtils
 	{           
 		// Encoding.Default varies by platform, so non-ASCII text may not match the output of
 		// StringToUTFBytes.
-		byte[] bytes = System.Text.Encoding.Default.GetBytes(str); 
-		return bytes;
+		return System.Text.Encoding.Default.GetBytes(str);
 	}
 
 
@@ -38,8 +37,7 @@ public class DataUtils
 	public static byte[] StringToUTFBytes(string str)
 	{           
 		// A null str throws ArgumentNullException.
-		byte[] bytes =  System.Text.Encoding.UTF8.GetBytes(str); 
-		return bytes;
+		return System.Text.Encoding.UTF8.GetBytes(str);
 	}
 	
 	

@@ -19,7 +19,7 @@ public class GameConfigDataBase
     /// </summary>
     public static List<T> LoadData<T>() where T : GameConfigDataBase, new()
     {
-        string path = ((GameConfigDataBase)new T()).getFilePath();
+        string path = new T().getFilePath();
         TextAsset asset = Resources.Load<TextAsset>("GameConfigData/" + path);
         if (asset == null)
         {

@@ -13,10 +13,8 @@ public class ResMgr : UnitySingleton<ResMgr>
 
 	public IEnumerator loading(string assetbundleName, Action end_func)
 	{
-		var async = AssetBundleManager.LoadAssetAsync(assetbundleName, typeof(GameObject));
-		
 		// end_func runs only after the load operation reports done, not within the starting call.
-		yield return async;
+		yield return AssetBundleManager.LoadAssetAsync(assetbundleName, typeof(GameObject));
 
 		end_func();
 	}

@@ -12,7 +12,7 @@ public class SecurityFSMManager
     public FSM<SecurityFSMManager> CurrFSM { get { return m_CurrFSM; } }
 
     /// <summary>获取当前角色的状态</summary>
-    public SecurityFSMState CurrRoleState { get { return (SecurityFSMState)(int)CurrFSM.CurrStateID; } }
+    public SecurityFSMState CurrRoleState { get { return (SecurityFSMState)CurrFSM.CurrStateID; } }
     public FSMState<SecurityFSMManager> CurrState { get { return CurrFSM.GetState(CurrFSM.CurrStateID); } }
 
     public SecurityFSMManager(SecurityCtrl roleCtrl)

@@ -51,7 +51,7 @@ public partial class VideoUI_UICtrl : UI_ctrl
     {
         // The 4.3 second wait matches the length of the student pull clip before the scene goes
         // on.
-        yield return new WaitForSeconds((float)4.3);
+        yield return new WaitForSeconds(4.3f);
         VideoOver();
     }
 
