@@ -112,13 +112,13 @@ public partial class AiMgr : UnitySingleton<AiMgr>
     /// </summary>
     IEnumerator CreatPlane(int Floor)
     {
-        int num;
+        int framesLeft;
         do
         {
             GetFloor(Floor).CreatePlane();
             yield return new WaitForEndOfFrame();
-            num = 60;
-            while (num -- > 0)
+            framesLeft = 60;
+            while (framesLeft -- > 0)
             {
                 yield return new WaitForEndOfFrame();
             }
@@ -139,13 +139,13 @@ public partial class AiMgr : UnitySingleton<AiMgr>
     IEnumerator CreatVip(int Floor)
     {
         List<DStudent> StudentList = DataMgr.Instance.GetCurrStudentList(Floor);
-        int num;
+        int framesLeft;
         do
         {
             GetFloor(Floor).CreateVip();
             yield return new WaitForEndOfFrame();
-            num = 60;
-            while (num-- > 0)
+            framesLeft = 60;
+            while (framesLeft-- > 0)
             {
                 yield return new WaitForEndOfFrame();
             }
