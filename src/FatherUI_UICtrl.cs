@@ -4,11 +4,11 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using Pathfinding;
 using DG.Tweening;
+/// <summary>
+/// Dialogue popup that types TargetStr one character at a time, every Interval seconds.
+/// </summary>
 public partial class FatherUI_UICtrl : UI_ctrl {
 
-	/// <summary>
-	/// Dialogue popup that types TargetStr one character at a time, every Interval seconds.
-	/// </summary>
 	private Text Txt_Talk;
 	private Text Txt_FatherName;
 	private Image Img_Father;

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using UnityEngine.UI;
 using Pathfinding;
 using DG.Tweening;
+/// <summary>
+/// Boost button whose label and claim badge depend on the boosts under BuffName.
+/// </summary>
 public partial class Item_BuffBtn_UICtrl : UI_ctrl {
-	/// <summary>
-	/// Boost button whose label and claim badge depend on the boosts under BuffName.
-	/// </summary>
 	private string BuffName;
 	private List<BuffData> buffDatas;
 	private Text Txt_BuffBtn;

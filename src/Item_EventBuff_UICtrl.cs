@@ -2,10 +2,10 @@ using UnityEngine;
 using System.Collections;
 using UnityEngine.UI;
 
+/// <summary>
+/// Event boost icon that counts down its remaining time every frame.
+/// </summary>
 public partial class Item_EventBuff_UICtrl : UI_ctrl {
-	/// <summary>
-	/// Event boost icon that counts down its remaining time every frame.
-	/// </summary>
 	private Text Txt_BuffOutTime;
 	private Image Img_EventBlack;
 	private Image Img_Event;

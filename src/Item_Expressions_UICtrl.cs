@@ -1,11 +1,11 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
+/// <summary>
+/// Expression bubble that follows CurrPos, mapped to the screen through the UI camera.
+/// </summary>
 public partial class Item_Expressions_UICtrl : UI_ctrl {
 
-	/// <summary>
-	/// Expression bubble that follows CurrPos, mapped to the screen through the UI camera.
-	/// </summary>
 	private Image Img_show;
 	private Transform CurrPos;
 	private GameObject root;

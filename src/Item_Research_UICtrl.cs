@@ -3,10 +3,10 @@ using UnityEngine.UI;
 using DG.Tweening;
 using System.Collections.Generic;
 
+/// <summary>
+/// One research row showing level, value and upgrade cost.
+/// </summary>
 public partial class Item_Research_UICtrl : UI_ctrl {
-	/// <summary>
-	/// One research row showing level, value and upgrade cost.
-	/// </summary>
 	private Image Img_Ico;
 	private Text Txt_Level;
 	private Text Txt_Name;

@@ -11,11 +11,11 @@ public class itemPay : GameConfigDataBase
 	public int itemLevel;
 	public double updateGold;
 	public double npcMakeGold;
+	public int tempA;
+
 	/// <summary>
 	/// Replaces the base path with this table's name.
 	/// </summary>
-	public int tempA;
-
 	protected override string getFilePath()
 	{
 		return "itemPay";
